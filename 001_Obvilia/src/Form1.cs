@@ -20,7 +20,6 @@ namespace Obvilia
 		/// of another.
 		/// </summary>
 		bool dGridMonthAdded=false;
-		bool dGridSearchAdded=false;
 		bool dGridHangAdded=false;
         
         /// <summary>

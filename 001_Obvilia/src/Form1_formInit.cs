@@ -498,7 +498,7 @@ namespace Obvilia
                         if (Convert.ToInt32(FormConfig.decryptPwd(dsUseLog.Tables[0].Rows[0]["useTimes"].ToString())) % 32 == 0)
                         {
                             _WindowSwitchingInnner = true;
-                            onlineUpgrade.fspub_OnlineUpgrade ou = new onlineUpgrade.fspub_OnlineUpgrade("Obvilia", "Obvilia", _LANGVersion, true, this, this.runUpdate);
+                            onlineUpgrade.fspub_OnlineUpgrade ou = new onlineUpgrade.fspub_OnlineUpgrade("Obvilia", "Obvilia", _LANGVersion, true, this, runUpdate);
                             ou.startOnlineUpgrade();
                             _WindowSwitchingInnner = false;
                         }
@@ -777,7 +777,7 @@ namespace Obvilia
                             if (Convert.ToInt32(FormConfig.decryptPwd(dsUseLog.Tables[0].Rows[0]["useTimes"].ToString())) % 32 == 0)
                             {
                                 _WindowSwitchingInnner = true;
-                                onlineUpgrade.fspub_OnlineUpgrade ou = new onlineUpgrade.fspub_OnlineUpgrade("Obvilia", "Obvilia", _LANGVersion, true, this, this.runUpdate);
+                                onlineUpgrade.fspub_OnlineUpgrade ou = new onlineUpgrade.fspub_OnlineUpgrade("Obvilia", "Obvilia", _LANGVersion, true, this, runUpdate);
                                 ou.startOnlineUpgrade();
                                 _WindowSwitchingInnner = false;
                             }
@@ -885,7 +885,7 @@ namespace Obvilia
                     if (Convert.ToInt32(FormConfig.decryptPwd(dsUseLog.Tables[0].Rows[0]["useTimes"].ToString())) % 32 == 0)
                     {
                         _WindowSwitchingInnner = true;
-                        onlineUpgrade.fspub_OnlineUpgrade ou = new onlineUpgrade.fspub_OnlineUpgrade("Obvilia", "Obvilia", _LANGVersion, true, this, this.runUpdate);
+                        onlineUpgrade.fspub_OnlineUpgrade ou = new onlineUpgrade.fspub_OnlineUpgrade("Obvilia", "Obvilia", _LANGVersion, true, this, runUpdate);
                         ou.startOnlineUpgrade();
                         _WindowSwitchingInnner = false;
                     }

@@ -45,6 +45,36 @@ namespace Obvilia.Properties {
             }
         }
 
+        internal static string a1dac {
+            get {
+                return ResourceManager.GetString("a1dac", resourceCulture);
+            }
+        }
+        
+        internal static string a1dad {
+            get {
+                return ResourceManager.GetString("a1dad", resourceCulture);
+            }
+        }
+        
+        internal static string a1dae {
+            get {
+                return ResourceManager.GetString("a1dae", resourceCulture);
+            }
+        }
+        
+        internal static string a1daf {
+            get {
+                return ResourceManager.GetString("a1daf", resourceCulture);
+            }
+        }
+        
+        internal static string a1dmc {
+            get {
+                return ResourceManager.GetString("a1dmc", resourceCulture);
+            }
+        }
+        
         internal static string aboutBoxAbout {
             get {
                 return ResourceManager.GetString("aboutBoxAbout", resourceCulture);
