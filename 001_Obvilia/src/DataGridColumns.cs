@@ -42,19 +42,6 @@ namespace Obvilia
             throw new NotImplementedException("#8");
         }
     }
-
-    public class DataGridTimePickerColumn : DataGridTextBoxColumn
-    {
-        /// <summary>
-        /// True while the column's date picker panel is open.
-        /// </summary>
-        public bool selPanelDisplayed = false;
-
-        public DataGridTimePickerColumn()
-        {
-            throw new NotImplementedException("#3");
-        }
-    }
 }
 
 namespace ObbeRio

@@ -4,11 +4,6 @@ namespace Obvilia
 {
     public partial class Form1
     {
-        private string bsDPEncr(string s)
-        {
-            throw new NotImplementedException("#3");
-        }
-
         private string encSat(string hex, BigInteger e, BigInteger n)
         {
             throw new NotImplementedException("#12");

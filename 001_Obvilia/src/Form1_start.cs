@@ -83,6 +83,11 @@ namespace Obvilia
             throw new NotImplementedException("#3");
         }
 
+        private string bsDPEncr(string s)
+        {
+            throw new NotImplementedException("#3");
+        }
+
         private string getStrWithFixedWidthInScreen(string text, int width, Font font)
         {
             throw new NotImplementedException("#3");
