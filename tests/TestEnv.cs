@@ -65,6 +65,13 @@ namespace Obvilia.Tests
             return new Form1();
         }
 
+        /// <summary>A string of the program's Properties/Resources.resx.</summary>
+        public static string Resource(string key)
+        {
+            Type resources = typeof(Form1).Assembly.GetType("Obvilia.Properties.Resources");
+            return (string)resources.GetProperty(key, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null, null);
+        }
+
         /// <summary>Calls a method of any visibility; target is an instance or, for a static method, a Type.</summary>
         public static object Call(object target, string name, params object[] args)
         {

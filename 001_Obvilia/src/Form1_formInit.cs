@@ -245,7 +245,7 @@ namespace Obvilia
                 string st4 = Properties.Resources.testState2;
                 string st5 = Properties.Resources.testType;
                 string st6 = Properties.Resources.testPri;
-                insertNewMission(dst, stp, st2, st6, "1", st5, dateTodayStr, dateOfWeekEnd, "1", st3, "work", "null");
+                insertNewMission(dst, stp, st2, st6, "1", st5, dateTodayStr, dateOfWeekEnd, "null", st3, "work", "null");
                 insertNewMission(dst, stp1, st2, st6, "1", st5, dateTodayStr, dateOfWeekEnd, "1", st4, "work", "null");
                 insertNewMission(dst, st1, st2, st6, "1", st5, dateTodayStr, dateTodayStr, "null", st3, "work", "null");
                 #endregion

@@ -3,12 +3,75 @@ using System.Windows.Forms;
 
 namespace ImgDataGridControl
 {
+    /// <summary>
+    /// A DataGrid for skins: the space below its rows shows fsBackGroundImage, and the caption,
+    /// column headers and rows take the heights given in pixels; fsBottomHeight is the strip kept
+    /// free at the bottom.
+    /// </summary>
     public class ImgDataGrid : DataGrid
     {
-        public Image fsBackGroundImage { get; set; }
-        public int fsBottomHeight { get; set; }
-        public int fsCaptionHeight { get; set; }
-        public int fsHeadHeight { get; set; }
-        public int fsRowHeight { get; set; }
+        private Image _backGroundImage;
+        private int _bottomHeight;
+        private int _captionHeight;
+        private int _headHeight;
+        private int _rowHeight;
+
+        public Image fsBackGroundImage
+        {
+            get { return _backGroundImage; }
+            set { _backGroundImage = value; Invalidate(); }
+        }
+
+        public int fsBottomHeight
+        {
+            get { return _bottomHeight; }
+            set { _bottomHeight = value; Invalidate(); }
+        }
+
+        public int fsCaptionHeight
+        {
+            get { return _captionHeight; }
+            set { _captionHeight = value; CaptionVisible = value > 0; }
+        }
+
+        public int fsHeadHeight
+        {
+            get { return _headHeight; }
+            set { _headHeight = value; ColumnHeadersVisible = value > 0; }
+        }
+
+        public int fsRowHeight
+        {
+            get { return _rowHeight; }
+            set { _rowHeight = value; PreferredRowHeight = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (_backGroundImage == null)
+            {
+                return;
+            }
+            int top = 0;
+            int rows = 0;
+            if (DataSource != null && BindingContext != null)
+            {
+                rows = BindingContext[DataSource, DataMember].Count;
+            }
+            if (rows > 0)
+            {
+                top = GetCellBounds(rows - 1, 0).Bottom + 1;
+            }
+            else if (ColumnHeadersVisible)
+            {
+                top = (CaptionVisible ? _captionHeight : 0) + _headHeight;
+            }
+            Rectangle empty = new Rectangle(0, top, ClientSize.Width, ClientSize.Height - top - _bottomHeight);
+            if (empty.Height > 0)
+            {
+                e.Graphics.DrawImage(_backGroundImage, empty, empty, GraphicsUnit.Pixel);
+            }
+        }
     }
 }
