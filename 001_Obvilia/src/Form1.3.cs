@@ -948,7 +948,7 @@ namespace Obvilia
             this.dGrid.CaptionBackColor = System.Drawing.Color.White;
             this.dGrid.CaptionForeColor = System.Drawing.Color.Navy;
             this.dGrid.CaptionVisible = false;
-            this.dGrid.DataMember = Obvilia.Properties.Resources.eachWeek;
+            this.dGrid.DataMember = "";
             this.dGrid.ForeColor = System.Drawing.Color.Black;
             this.dGrid.fsBackGroundImage = ((System.Drawing.Image)(resources.GetObject("dGrid.fsBackGroundImage")));
             this.dGrid.fsBottomHeight = 2;
@@ -980,7 +980,7 @@ namespace Obvilia
             this.dGridMonth.BackgroundColor = System.Drawing.Color.DimGray;
             this.dGridMonth.CaptionFont = null;
             this.dGridMonth.CaptionVisible = false;
-            this.dGridMonth.DataMember = Obvilia.Properties.Resources.eachWeek;
+            this.dGridMonth.DataMember = "";
             this.dGridMonth.fsBackGroundImage = ((System.Drawing.Image)(resources.GetObject("dGridMonth.fsBackGroundImage")));
             this.dGridMonth.fsBottomHeight = 2;
             this.dGridMonth.fsCaptionHeight = 0;
@@ -1003,7 +1003,7 @@ namespace Obvilia
             this.dGridHang.BackgroundColor = System.Drawing.Color.DimGray;
             this.dGridHang.CaptionFont = null;
             this.dGridHang.CaptionVisible = false;
-            this.dGridHang.DataMember = Obvilia.Properties.Resources.eachWeek;
+            this.dGridHang.DataMember = "";
             this.dGridHang.fsBackGroundImage = ((System.Drawing.Image)(resources.GetObject("dGridHang.fsBackGroundImage")));
             this.dGridHang.fsBottomHeight = 2;
             this.dGridHang.fsCaptionHeight = 0;
@@ -1128,7 +1128,7 @@ namespace Obvilia
             // dTimeSearchInputStart
             resources.ApplyResources(this.dTimeSearchInputStart, "dTimeSearchInputStart");
             this.dTimeSearchInputStart.CalendarFont = null;
-            this.dTimeSearchInputStart.CustomFormat = Obvilia.Properties.Resources.eachWeek;
+            this.dTimeSearchInputStart.CustomFormat = "";
             this.dTimeSearchInputStart.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dTimeSearchInputStart.Name = "dTimeSearchInputStart";
             this.toolTipDGridWeek.SetToolTip(this.dTimeSearchInputStart, resources.GetString("dTimeSearchInputStart.ToolTip"));
@@ -1182,7 +1182,7 @@ namespace Obvilia
             this.dGridSearchResult.BackgroundColor = System.Drawing.Color.DimGray;
             this.dGridSearchResult.CaptionFont = null;
             this.dGridSearchResult.CaptionVisible = false;
-            this.dGridSearchResult.DataMember = Obvilia.Properties.Resources.eachWeek;
+            this.dGridSearchResult.DataMember = "";
             this.dGridSearchResult.fsBackGroundImage = ((System.Drawing.Image)(resources.GetObject("dGridSearchResult.fsBackGroundImage")));
             this.dGridSearchResult.fsBottomHeight = 2;
             this.dGridSearchResult.fsCaptionHeight = 2;
