@@ -50,6 +50,7 @@ namespace Obvilia.Tests
                 "8 smartWindowLocationY", "10 smartWindowEffect", "11 smartWindowStyle", "12 hideSmartWindowWhenEmpty");
             AssertPositions("userCustom.xml", "2 helpAssistantOpacity", "3 hideFinishedInWeeklyView", "4 skins", "5 exportContainsMemo",
                 "6 exportTaskProperty", "7 exportContainsOthers", "8 reportContainsMemo", "9 reportTaskProperty", "10 reportContainsOthers");
+            AssertPositions("pwd.xml", "0 pwdEnable", "1 pwd", "2 question", "3 answer", "4 authorized", "5 email");
 
             Form1.initStateAndType();
             foreach (string state in new[] { "testState", "testState2", "stateUnfinished", "stateDealing", "stateFinished", "stateCancel", "stateAssigned" })
