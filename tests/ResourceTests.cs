@@ -10,12 +10,6 @@ namespace Obvilia.Tests
 {
     public class ResourceTests
     {
-        static string Res(string name)
-        {
-            Type t = typeof(Form1).Assembly.GetType("Obvilia.Properties.Resources");
-            return (string)t.GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-        }
-
         [Fact]
         public void EveryResourceResolvesAndTheEncryptedOnesDecrypt()
         {
@@ -27,10 +21,10 @@ namespace Obvilia.Tests
 
             foreach (string key in new[] { "titleTrial", "titleReg", "tipGegDone", "tipGegBtn1", "tipGegBtn2", "a1dac", "a1dad", "a1dae", "a1daf" })
             {
-                Assert.NotEqual("", FormConfig.decryptPwd(Res(key)));
+                Assert.NotEqual("", FormConfig.decryptPwd(TestEnv.Resource(key)));
             }
-            Convert.ToInt32(FormConfig.decryptPwd(Res("a1dmc")));
-            Encoding.GetEncoding(Convert.ToInt32(Res("rtfExportEncoding")));
+            Convert.ToInt32(FormConfig.decryptPwd(TestEnv.Resource("a1dmc")));
+            Encoding.GetEncoding(Convert.ToInt32(TestEnv.Resource("rtfExportEncoding")));
         }
 
         [Fact]
@@ -55,12 +49,12 @@ namespace Obvilia.Tests
             Form1.initStateAndType();
             foreach (string state in new[] { "testState", "testState2", "stateUnfinished", "stateDealing", "stateFinished", "stateCancel", "stateAssigned" })
             {
-                Assert.Contains(Res(state), Form1._stateArray);
+                Assert.Contains(TestEnv.Resource(state), Form1._stateArray);
             }
-            Assert.Contains(Res("testType"), Form1._typeArray);
-            Assert.Contains(Res("typeOther"), Form1._typeArray);
+            Assert.Contains(TestEnv.Resource("testType"), Form1._typeArray);
+            Assert.Contains(TestEnv.Resource("typeOther"), Form1._typeArray);
             // The first start seeds its missions with testPri and the value "1".
-            Assert.Contains(Res("testPri") + "=1", PriorityNames().Split('|'));
+            Assert.Contains(TestEnv.Resource("testPri") + "=1", PriorityNames().Split('|'));
 
             // The shipped lists are the defaults: restoring them rewrites the same names.
             string before = string.Join("|", Form1._stateArray.Concat(Form1._typeArray)) + "|" + PriorityNames();
