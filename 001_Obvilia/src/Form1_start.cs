@@ -248,6 +248,7 @@ namespace Obvilia
                 }
                 column.MappingName = _missionColumns[i];
                 column.HeaderText = headers[i];
+                column.NullText = "";
                 column.Width = widths[i];
                 ts.GridColumnStyles.Add(column);
             }
@@ -482,6 +483,7 @@ namespace Obvilia
                 startDate.HeaderText = Properties.Resources.colStartTime;
                 startDate.Width = 80;
                 startDate.ReadOnly = true;
+                startDate.NullText = "";
                 ts.GridColumnStyles.Add(startDate);
                 dGridSearchResult.TableStyles.Add(ts);
             }

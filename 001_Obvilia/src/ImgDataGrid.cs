@@ -70,7 +70,10 @@ namespace ImgDataGridControl
             Rectangle empty = new Rectangle(0, top, ClientSize.Width, ClientSize.Height - top - _bottomHeight);
             if (empty.Height > 0)
             {
-                e.Graphics.DrawImage(_backGroundImage, empty, empty, GraphicsUnit.Pixel);
+                // The image is laid over the whole grid and shows where no row is drawn.
+                e.Graphics.SetClip(empty);
+                e.Graphics.DrawImage(_backGroundImage, ClientRectangle);
+                e.Graphics.ResetClip();
             }
         }
     }

@@ -6,8 +6,16 @@ using System.Windows.Forms;
 
 namespace AxSHDocVw
 {
-    public class AxWebBrowser : Control
+    public class AxWebBrowser : Control, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         public AxHost.State OcxState { get; set; }
 
         public event DWebBrowserEvents2_BeforeNavigate2EventHandler BeforeNavigate2;
