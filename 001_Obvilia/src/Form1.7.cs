@@ -302,6 +302,7 @@ namespace Obvilia
                 DataTable dataTable = new DataTable("NamesTable");
                 loadDataGrid(dataTable);
                 string startCurrDtStr = startCurrDt.ToString("yyyy-MM-dd");
+                currDisplayMission = startCurrDtStr;
                 string missionFilePath = "../../data/assignments/" + startCurrDtStr + @".xml";
                 LoadMissionData(missionFilePath, dataTable);
                 sortInterface("singleSort", cbxSortMode.SelectedIndex, dataTable);

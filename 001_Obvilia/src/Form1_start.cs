@@ -298,28 +298,36 @@ namespace Obvilia
                     continue;
                 if (cbxHideView.Checked && (mission["state"].ToString() == _stateFinished || mission["state"].ToString() == _stateCancel))
                     continue;
-                DataRow insertRow = namesDataTable.NewRow();
-                insertRow["id"] = mission["id"].ToString();
-                insertRow["parentId"] = mission["parentId"].ToString();
-                insertRow["expandable"] = mission["parentId"].ToString() != "null" ? "son" : "fatherUnexpandable";
-                insertRow["types"] = mission["type"].ToString();
-                insertRow["title"] = mission["title"].ToString();
-                insertRow["deadLine"] = mission["deadLine"].ToString();
-                insertRow["priority"] = mission["priorityName"].ToString();
-                insertRow["priValue"] = mission["priorityValue"].ToString();
-                insertRow["state"] = mission["state"].ToString();
-                insertRow["privacy"] = mission["privacy"].ToString();
-                insertRow["content"] = mission["content"].ToString();
-                insertRow["startDate"] = mission["startDate"].ToString();
-                insertRow["alertTime"] = mission["alertTime"].ToString();
-                if (namesDataTable.Columns.Contains("fileName"))
-                {
-                    insertRow["fileName"] = Path.GetFileNameWithoutExtension(path);
-                }
-                namesDataTable.Rows.Add(insertRow);
+                addMissionRow(namesDataTable, mission, Path.GetFileNameWithoutExtension(path));
             }
             readDataSet.Dispose();
             namesDataTable.AcceptChanges();
+        }
+
+        /// <summary>
+        /// Adds one mission of a weekly file (named by its date) to a mission table.
+        /// </summary>
+        private static void addMissionRow(DataTable namesDataTable, DataRow mission, string fileName)
+        {
+            DataRow insertRow = namesDataTable.NewRow();
+            insertRow["id"] = mission["id"].ToString();
+            insertRow["parentId"] = mission["parentId"].ToString();
+            insertRow["expandable"] = mission["parentId"].ToString() != "null" ? "son" : "fatherUnexpandable";
+            insertRow["types"] = mission["type"].ToString();
+            insertRow["title"] = mission["title"].ToString();
+            insertRow["deadLine"] = mission["deadLine"].ToString();
+            insertRow["priority"] = mission["priorityName"].ToString();
+            insertRow["priValue"] = mission["priorityValue"].ToString();
+            insertRow["state"] = mission["state"].ToString();
+            insertRow["privacy"] = mission["privacy"].ToString();
+            insertRow["content"] = mission["content"].ToString();
+            insertRow["startDate"] = mission["startDate"].ToString();
+            insertRow["alertTime"] = mission["alertTime"].ToString();
+            if (namesDataTable.Columns.Contains("fileName"))
+            {
+                insertRow["fileName"] = fileName;
+            }
+            namesDataTable.Rows.Add(insertRow);
         }
 
         /// <summary>
@@ -470,8 +478,9 @@ namespace Obvilia
         }
 
         /// <summary>
-        /// Sets up the search result grid with an empty table; the search fills the same columns,
-        /// plus the date each mission was entered.
+        /// Sets up the search result grid with an empty table, the search criteria on "all" and the
+        /// quick search box with its hint. The search fills the same columns, plus the date each
+        /// mission was entered; its list is only read, since nothing writes its edits back.
         /// </summary>
         private void loadSearchDgrid(DataTable namesSearchTable)
         {
@@ -485,12 +494,15 @@ namespace Obvilia
                 startDate.ReadOnly = true;
                 startDate.NullText = "";
                 ts.GridColumnStyles.Add(startDate);
+                ts.ReadOnly = true;
                 dGridSearchResult.TableStyles.Add(ts);
             }
             addMissionColumns(namesSearchTable, true);
             DataView dataView = namesSearchTable.DefaultView;
             dataView.AllowNew = false;
             dGridSearchResult.DataSource = dataView;
+            btnSearchCancel_Click(this, EventArgs.Empty);
+            txtQuickSearch.Text = Properties.Resources.txtQuickSearch;
         }
 
         private static void exchangeRows(DataTable dt, int a, int b)

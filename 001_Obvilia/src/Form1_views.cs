@@ -7,69 +7,216 @@ namespace Obvilia
 {
     public partial class Form1
     {
+        /// <summary>
+        /// Shows the selected tab; a week, month or unfinished list whose data changed meanwhile is
+        /// loaded again first.
+        /// </summary>
         public void tabConCheckMission_SelectedIndexChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException("#4");
+            switch (tabConCheckMission.SelectedIndex)
+            {
+                case 0:
+                    btnCurrMission.Text = Properties.Resources.btnCurrWeekMission;
+                    if (dGridWeekChanged)
+                    {
+                        menuItem6_Click(sender, e);
+                    }
+                    break;
+                case 1:
+                    btnCurrMission.Text = Properties.Resources.btnCurrMonthMission;
+                    if (dGridMonthChanged)
+                    {
+                        loadMonthMissions();
+                    }
+                    break;
+                case 2:
+                    if (dGridHangChanged)
+                    {
+                        _catchDataSourceChangeInView = false;
+                        DataTable dataTable = new DataTable("NamesMultiFileTable");
+                        loadMultiFileDataGrid(dGridHang, dataTable);
+                        loadHangMissionData(dataTable);
+                        sortInterface("multiSort", cbxSortMode.SelectedIndex, dataTable);
+                        _catchDataSourceChangeInView = true;
+                        dGridHangChanged = false;
+                    }
+                    break;
+                case 3:
+                    txtSearchTitle.Focus();
+                    break;
+            }
         }
 
+        /// <summary>
+        /// The month of currDisplayMonth (this month when none is displayed yet): every weekly file
+        /// from the Sunday on or before the 1st up to the month's end.
+        /// </summary>
+        private void loadMonthMissions()
+        {
+            if (currDisplayMonth == "")
+            {
+                currDisplayMonth = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).ToString("yyyy-MM-dd");
+            }
+            DateTime startCurrDt = Convert.ToDateTime(currDisplayMonth);
+            _catchDataSourceChangeInView = false;
+            DataTable dataTable = new DataTable("NamesMultiFileTable");
+            loadMultiFileDataGrid(dGridMonth, dataTable);
+            for (DateTime monthCurrDt = startCurrDt.AddDays(-Convert.ToDouble(startCurrDt.DayOfWeek)); monthCurrDt < startCurrDt.AddMonths(1); monthCurrDt = monthCurrDt.AddDays(7))
+            {
+                loadMultiFileMissionData("../../data/assignments/" + monthCurrDt.ToString("yyyy-MM-dd") + ".xml", monthCurrDt.ToString("yyyy-MM-dd"), dataTable);
+            }
+            sortInterface("multiSort", cbxSortMode.SelectedIndex, dataTable);
+            _catchDataSourceChangeInView = true;
+            dGridMonthChanged = false;
+        }
+
+        /// <summary>
+        /// Binds an empty table with the mission columns and the weekly file each row comes from
+        /// (fileName) to the month or unfinished grid.
+        /// </summary>
         private void loadMultiFileDataGrid(ImgDataGrid grid, DataTable namesDataTable)
         {
-            throw new NotImplementedException("#4");
+            if (!grid.TableStyles.Contains(namesDataTable.TableName))
+            {
+                grid.TableStyles.Add(createMissionTableStyle(grid, namesDataTable.TableName));
+                if (grid == dGridMonth)
+                {
+                    dGridMonthAdded = true;
+                }
+                else
+                {
+                    dGridHangAdded = true;
+                }
+            }
+            addMissionColumns(namesDataTable, true);
+            namesDataTable.RowChanged += new DataRowChangeEventHandler(dt_RowChanged);
+            DataView dataView = namesDataTable.DefaultView;
+            dataView.AllowNew = false;
+            grid.DataSource = dataView;
+            if (grid == dGridMonth)
+            {
+                _lastDGridMoneySelectedNum = -1;
+            }
+            else
+            {
+                _lastDGridHangSelectedNum = -1;
+            }
         }
 
         private void loadMultiFileMissionData(string path, string weekStart, DataTable namesDataTable)
         {
-            throw new NotImplementedException("#4");
+            LoadMissionData(path, namesDataTable);
+        }
+
+        /// <summary>
+        /// Moves the week or month tab one step back (-1) or on (+1).
+        /// </summary>
+        private void moveDisplayed(int step)
+        {
+            if (tabConCheckMission.SelectedIndex == 1)
+            {
+                if (currDisplayMonth == "")
+                {
+                    currDisplayMonth = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).ToString("yyyy-MM-dd");
+                }
+                currDisplayMonth = Convert.ToDateTime(currDisplayMonth).AddMonths(step).ToString("yyyy-MM-dd");
+                loadMonthMissions();
+            }
+            else
+            {
+                currDisplayMission = Convert.ToDateTime(currDisplayMission).AddDays(7 * step).ToString("yyyy-MM-dd");
+                menuItem6_Click(this, EventArgs.Empty);
+            }
         }
 
         private void btnLastMission_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("#4");
+            moveDisplayed(-1);
         }
 
         private void btnNextMission_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("#4");
+            moveDisplayed(1);
         }
 
         private void btnCurrMission_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            throw new NotImplementedException("#4");
+            showDateOnTab(DateTime.Today);
+        }
+
+        /// <summary>
+        /// Shows the month of the date on the month tab, otherwise its week on the week tab.
+        /// </summary>
+        private void showDateOnTab(DateTime date)
+        {
+            if (tabConCheckMission.SelectedIndex == 1)
+            {
+                currDisplayMonth = new DateTime(date.Year, date.Month, 1).ToString("yyyy-MM-dd");
+                loadMonthMissions();
+            }
+            else
+            {
+                currDisplayMission = date.AddDays(-Convert.ToDouble(date.DayOfWeek)).ToString("yyyy-MM-dd");
+                menuItem6_Click(this, EventArgs.Empty);
+            }
         }
 
         private void dTimeSelected_CloseUp(object sender, EventArgs e)
         {
-            throw new NotImplementedException("#4");
+            _WindowSwitchingInnner = false;
+            showDateOnTab(dTimeSelected.Value);
         }
 
         private void dTimePicker_DropDown(object sender, EventArgs e)
         {
-            throw new NotImplementedException("#4");
+            _WindowSwitchingInnner = true;
         }
 
         private void dTimePicker_CloseUp(object sender, EventArgs e)
         {
-            throw new NotImplementedException("#4");
+            _WindowSwitchingInnner = false;
         }
 
+        /// <summary>
+        /// Sorts the visible list again in the chosen order.
+        /// </summary>
         private void cbxSortMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException("#4");
+            ImgDataGrid[] grids = { dGrid, dGridMonth, dGridHang };
+            int tab = tabConCheckMission.SelectedIndex;
+            if (tab < 0 || tab >= grids.Length || !(grids[tab].DataSource is DataView))
+            {
+                return;
+            }
+            _catchDataSourceChangeInView = false;
+            sortInterface(tab == 0 ? "singleSort" : "multiSort", cbxSortMode.SelectedIndex, ((DataView)grids[tab].DataSource).Table);
+            _catchDataSourceChangeInView = true;
         }
 
+        /// <summary>
+        /// The work/personal boxes decide which missions the lists load: the visible list is
+        /// loaded again, the others when they are shown.
+        /// </summary>
         private void cbxWorks_CheckedChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException("#4");
+            dGridWeekChanged = true;
+            dGridMonthChanged = true;
+            dGridHangChanged = true;
+            tabConCheckMission_SelectedIndexChanged(sender, e);
         }
 
         private void cbxPersonalAffairs_CheckedChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException("#4");
+            cbxWorks_CheckedChanged(sender, e);
         }
 
+        /// <summary>
+        /// Find missions: opens the search page.
+        /// </summary>
         private void menuItem14_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("#4");
+            tabConCheckMission.SelectedTab = tabPageSearch;
+            txtSearchTitle.Focus();
         }
     }
 }
