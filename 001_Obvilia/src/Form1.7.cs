@@ -419,7 +419,7 @@ namespace Obvilia
         }
         private void button3_Click(object sender, System.EventArgs e)
         {
-            MouseEventArgs myClickEvtArgs = (MouseEventArgs)e;
+            MouseEventArgs myClickEvtArgs = e as MouseEventArgs ?? new MouseEventArgs(MouseButtons.Left, 1, button3.PointToClient(MousePosition).X, button3.PointToClient(MousePosition).Y, 0);
             ctxMenuSkins.Show(this.button3, myClickEvtArgs.X, myClickEvtArgs.Y);
         }
         /// <summary>
@@ -560,8 +560,8 @@ namespace Obvilia
         {
             if (_hideToTray)
             {
-                // The cast assumes the notify icon always raises Click with MouseEventArgs.
-                MouseEventArgs myMouseEvtAgs = (MouseEventArgs)e;
+                // Where Click arrives with plain EventArgs (Mono), it counts as one left click.
+                MouseEventArgs myMouseEvtAgs = e as MouseEventArgs ?? new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
                 if (myMouseEvtAgs.Clicks > 1)
                 {
                     return;
