@@ -84,18 +84,16 @@ namespace Obvilia
 
         private void btnSend_Click(object sender, EventArgs e)
         {
-            if (this.txtAdvice.Text.Trim() == "")
-            {
-                MessageBox.Show(Resources.mbxSuggestions);
-                return;
-            }
             string mailTo = "mailto:" + adviceMailTo + "?subject=" + Uri.EscapeDataString(this.Text)
                 + "&body=" + Uri.EscapeDataString(this.txtAdvice.Text);
             try
             {
-                // Windows throws when no mail program is registered; xdg-open instead exits with an
-                // error code, soon, when it finds none.
-                Process p = Process.Start(mailTo);
+                // Windows throws when no mail program is registered. On Linux the desktop's opener,
+                // xdg-open, is started (Mono's shell execute opens only programs); it exits with an error
+                // code, soon, when it finds none.
+                Process p = Environment.OSVersion.Platform == PlatformID.Unix
+                    ? Process.Start("xdg-open", "\"" + mailTo + "\"")
+                    : Process.Start(mailTo);
                 if (p != null && p.WaitForExit(5000) && p.ExitCode != 0)
                 {
                     MessageBox.Show(Resources.mbxNoEmailClient);
@@ -107,6 +105,7 @@ namespace Obvilia
                 MessageBox.Show(Resources.mbxNoEmailClient);
                 return;
             }
+            MessageBox.Show(Resources.mbxSuggestions);
             this.Close();
         }
     }

@@ -6,11 +6,17 @@ namespace Obvilia
     public static class commonLib
     {
         /// <summary>
-        /// Opens the address with the desktop's default browser (shell execute; xdg-open on Linux).
+        /// Opens the address (a web page, or a local file with an optional #anchor) with the desktop's
+        /// default browser. Mono's shell execute opens nothing that is not a program, so on Linux the
+        /// desktop's opener, xdg-open, is started with the address instead; a local path goes as a
+        /// file:// address, the form in which xdg-open keeps the #anchor apart from the file name.
         /// </summary>
         public static void visitHypelinkWithDefaultBrowser(string url)
         {
-            Process.Start(url);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + (url.StartsWith("/") ? "file://" + url : url) + "\"");
+            else
+                Process.Start(url);
         }
 
         /// <summary>
