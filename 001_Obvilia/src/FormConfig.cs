@@ -332,7 +332,6 @@ using AxSHDocVw;
 
             DataView dtv4 = namesDataTable4.DefaultView;
             dtv4.AllowNew = false;
-            this.dGridQuickMission.DataSource = dtv4;
 
             // Import Quick Mission tasks data.
             DataSet dsQuickMissions = new DataSet();
@@ -355,6 +354,9 @@ using AxSHDocVw;
 
                 namesDataTable4.AcceptChanges();
             }
+
+            // Bound once filled: under Mono a grid without a new row stops taking clicks when rows are added to its bound view.
+            this.dGridQuickMission.DataSource = dtv4;
 
             DataTable namesDataTable5 = new DataTable("repeatMissionTable");
             this.initDgridRepeatMission(namesDataTable5);
@@ -1847,6 +1849,8 @@ using AxSHDocVw;
                 return;
             }
 
+            // Filled unbound, as the quick missions in FormConfig_Load.
+            this.dGirdRepeatMission.DataSource = null;
             for (int i = 0; i < dsMissions.Tables[0].Rows.Count; i++)
             {
                 DataRow mis = namesDataTable.NewRow();
@@ -1872,6 +1876,7 @@ using AxSHDocVw;
             }
 
             namesDataTable.AcceptChanges();
+            this.dGirdRepeatMission.DataSource = namesDataTable.DefaultView;
         }
 
         #region Password setting
@@ -2434,6 +2439,7 @@ using AxSHDocVw;
 
                 xmlDoc.AppendChild(rootE);
                 xmlDoc.Save(@"../../data/types.xml");
+                this._mainForm._typeChangedInList = true;
             }
 
             dt.Dispose();
@@ -2468,6 +2474,7 @@ using AxSHDocVw;
 
                 xmlDoc.AppendChild(rootE);
                 xmlDoc.Save(@"../../data/priority.xml");
+                this._mainForm._priChangedInList = true;
             }
 
             dtPri.Dispose();
@@ -3572,11 +3579,14 @@ using AxSHDocVw;
             newDR["id"] = Form1._aloneQuickMissionID + "/" + theid.ToString();
             newDR["title"] = string.Empty;
             newDR["frequency"] = "0";
-            newDR["privacy"] = Properties.Resources.tipPrivacyWork;
+            newDR["privacy"] = "work";
             newDR["type"] = Properties.Resources.typeOther;
             newDR["priority"] = Properties.Resources.priCommon;
             newDR["state"] = Properties.Resources.stateUnfinished;
+            // Added unbound, as the quick missions in FormConfig_Load.
+            this.dGridQuickMission.DataSource = null;
             dt.Rows.Add(newDR);
+            this.dGridQuickMission.DataSource = dv;
 
         }
 

@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Obvilia.Tests
+{
+    public class ConfigTests
+    {
+        /// <summary>Opens the settings window on a fresh copy the way menuItem21 does.</summary>
+        static FormConfig OpenConfig(int page, out Form1 main)
+        {
+            TestEnv.FreshCopy();
+            main = TestEnv.StartForm1();
+            FormConfig config = new FormConfig(page, main);
+            config.Show();
+            Application.DoEvents();
+            return config;
+        }
+
+        static string Res(string name)
+        {
+            Type resources = typeof(FormConfig).Assembly.GetType("Obvilia.Properties.Resources");
+            return (string)resources.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        /// <summary>Runs action, closing each message box it shows; returns their texts.</summary>
+        static List<string> ClosingMessageBoxes(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                List<Form> forms = new List<Form>();
+                foreach (Form f in Application.OpenForms)
+                {
+                    forms.Add(f);
+                }
+
+                foreach (Form f in forms)
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add(TestEnv.Field<string>(f, "msgbox_text"));
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+
+            return texts;
+        }
+
+        static List<string> ClickOk(Form form)
+        {
+            return ClosingMessageBoxes(() => TestEnv.Call(form, "btnOk_Click", null, EventArgs.Empty));
+        }
+
+        static List<string> Column(string file, string column)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml("../../data/" + file);
+            List<string> values = new List<string>();
+            if (ds.Tables.Count != 0)
+            {
+                foreach (DataRow row in ds.Tables[0].Rows)
+                {
+                    values.Add(row[column].ToString());
+                }
+            }
+
+            return values;
+        }
+
+        /// <summary>A left click on a cell, as the grid receives it.</summary>
+        static void ClickCell(DataGrid grid, int row, int column)
+        {
+            Rectangle bounds = grid.GetCellBounds(row, column);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0);
+            TestEnv.Call(grid, "OnMouseDown", e);
+            TestEnv.Call(grid, "OnMouseUp", e);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void RenamedTypeIsSavedAndReservedTypeIsRefused()
+        {
+            Form1 main;
+            FormConfig config = OpenConfig(0, out main);
+            DataGrid grid = TestEnv.Field<DataGrid>(config, "dGridTypes");
+            DataTable types = ((DataView)grid.DataSource).Table;
+            int reserved = Column("types.xml", "typeName").IndexOf(Form1._typeOthers);
+            int other = reserved == 0 ? 1 : 0;
+            string oldName = types.Rows[other]["type"].ToString();
+
+            grid.CurrentRowIndex = other;
+            types.Rows[other]["type"] = "项目评审";
+            grid.CurrentRowIndex = reserved;
+            List<string> boxes = ClosingMessageBoxes(() => types.Rows[reserved]["type"] = "杂项");
+
+            Assert.Equal(new[] { Res("mbxReservedWordsChanging") }, boxes);
+            Assert.Equal(Form1._typeOthers, types.Rows[reserved]["type"]);
+            ClickOk(config);
+            List<string> saved = Column("types.xml", "typeName");
+            Assert.Contains("项目评审", saved);
+            Assert.DoesNotContain(oldName, saved);
+            Assert.Equal(Form1._typeOthers, saved[reserved]);
+            Assert.True(main._typeChangedInList);
+        }
+
+        [Fact]
+        public void PriorityMovedDownIsSavedInItsNewPlace()
+        {
+            Form1 main;
+            FormConfig config = OpenConfig(0, out main);
+            List<string> before = Column("priority.xml", "name");
+            DataGrid grid = TestEnv.Field<DataGrid>(config, "dGridPri");
+
+            // Column 3 moves a row down; the up button in column 2 hears the same click and must keep still.
+            ClickCell(grid, 1, 3);
+            ClickOk(config);
+
+            List<string> expected = new List<string>(before);
+            expected.Reverse(1, 2);
+            Assert.Equal(expected, Column("priority.xml", "name"));
+            Assert.True(main._priChangedInList);
+        }
+
+        [Fact]
+        public void PasswordSetInWindowIsAskedAtStartAndOnlyTheRightOnePasses()
+        {
+            Form1 main;
+            FormConfig config = OpenConfig(3, out main);
+            TestEnv.Field<CheckBox>(config, "checkBoxPwdEnable").Checked = true;
+            TestEnv.Field<TextBox>(config, "txtCurrPwd").Text = "口令 abc1";
+            TestEnv.Field<TextBox>(config, "txtCurrPwdConfirm").Text = "口令 abc1";
+            TestEnv.Field<ComboBox>(config, "cbxPwdQuestion").SelectedIndex = 0;
+            TestEnv.Field<TextBox>(config, "txtPwdAnswer").Text = "红色";
+            ClickOk(config);
+            Assert.True(Convert.ToBoolean(Column("pwd.xml", "pwdEnable")[0]));
+
+            Form1._pwdAuthorized = false;
+            FormPwd pwd = new FormPwd();
+            pwd.Show();
+            TextBox answer = TestEnv.Field<TextBox>(pwd, "txtAnswer");
+            answer.Text = "蓝色";
+            Assert.Equal(new[] { Res("wrongPwd") }, ClosingMessageBoxes(() => TestEnv.Call(pwd, "btnAnswer_Click", null, EventArgs.Empty)));
+            answer.Text = "红色";
+            Assert.Equal(new[] { Res("pwdDisplay") + "口令 abc1" }, ClosingMessageBoxes(() => TestEnv.Call(pwd, "btnAnswer_Click", null, EventArgs.Empty)));
+
+            TextBox txtPwd = TestEnv.Field<TextBox>(pwd, "txtPwd");
+            txtPwd.Text = "口令 abc";
+            Assert.Equal(new[] { Res("mbxWrongPwd") }, ClickOk(pwd));
+            Assert.False(Form1._pwdAuthorized);
+            txtPwd.Text = "口令 abc1";
+            Assert.Empty(ClickOk(pwd));
+            Assert.True(Form1._pwdAuthorized);
+            Assert.True(pwd.IsDisposed);
+        }
+
+        [Fact]
+        public void NewQuickMissionIsSavedWithTheAlonePrefix()
+        {
+            Form1 main;
+            FormConfig config = OpenConfig(1, out main);
+            int before = Column("quickMissions.xml", "source").Count;
+            TestEnv.Call(config, "btnNewQuickMission_Click", null, EventArgs.Empty);
+            DataGrid grid = TestEnv.Field<DataGrid>(config, "dGridQuickMission");
+            DataTable quick = ((DataView)grid.DataSource).Table;
+            quick.Rows[quick.Rows.Count - 1]["title"] = "每日站会";
+            ClickOk(config);
+
+            List<string> sources = Column("quickMissions.xml", "source");
+            Assert.Equal(before + 1, sources.Count);
+            Assert.Equal("每日站会", Column("quickMissions.xml", "title")[before]);
+            Assert.StartsWith(Form1._aloneQuickMissionID + "/", sources[before]);
+            Assert.Equal("work", Column("quickMissions.xml", "privacy")[before]);
+        }
+
+        [Fact]
+        public void QuickMissionPrivacyPickedInTheDropDownIsStoredAsItsValue()
+        {
+            Form1 main;
+            FormConfig config = OpenConfig(1, out main);
+            TestEnv.Call(config, "btnNewQuickMission_Click", null, EventArgs.Empty);
+            DataGrid grid = TestEnv.Field<DataGrid>(config, "dGridQuickMission");
+            DataTable quick = ((DataView)grid.DataSource).Table;
+            int row = quick.Rows.Count - 1;
+            quick.Rows[row]["title"] = "跑步";
+
+            ClickCell(grid, row, 1);
+            ComboBox privacy = (ComboBox)grid.Controls.Find("privacy", false)[0];
+            Assert.True(privacy.Visible);
+            privacy.SelectedIndex = 1;
+            TestEnv.Call(privacy, "OnSelectionChangeCommitted", EventArgs.Empty);
+            ClickOk(config);
+
+            Assert.Equal("personal", Column("quickMissions.xml", "privacy")[row]);
+        }
+
+        [Fact]
+        public void NewTypeOrPriorityNameMustBeNewAndNotBlank()
+        {
+            TestEnv.FreshCopy();
+            FormNewComboBox form = new FormNewComboBox("types");
+            form.Show();
+            TextBox name = TestEnv.Field<TextBox>(form, "txtName");
+
+            name.Text = "  ";
+            Assert.Equal(new[] { Res("mbxWrongQuickMissionType") }, ClickOk(form));
+            name.Text = Column("types.xml", "typeName")[0];
+            Assert.Equal(new[] { Res("mbxDuplicateType") }, ClickOk(form));
+            Assert.Equal(string.Empty, FormNewComboBox._comboBoxNewValue);
+            name.Text = " 培训 ";
+            Assert.Empty(ClickOk(form));
+            Assert.Equal("培训", FormNewComboBox._comboBoxNewValue);
+
+            new FormNewComboBox("priority").Dispose();
+            Assert.Equal(string.Empty, FormNewComboBox._comboBoxNewValue);
+        }
+    }
+}
