@@ -211,6 +211,62 @@ namespace Obvilia.Tests
             Assert.Equal("personal", Column("quickMissions.xml", "privacy")[row]);
         }
 
+        static string Content(string path)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(path);
+            List<string> values = new List<string>();
+            foreach (DataTable table in ds.Tables)
+            {
+                foreach (DataRow row in table.Rows)
+                {
+                    values.Add(string.Join("|", row.ItemArray));
+                }
+            }
+
+            return string.Join("\n", values);
+        }
+
+        static DataRow FirstRow(string path)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(path);
+            return ds.Tables[0].Rows[0];
+        }
+
+        [Fact]
+        public void RestoreDefaultRebuildsTheShippedSettings()
+        {
+            Form1 main;
+            FormConfig config = OpenConfig(0, out main);
+            ClickCell(TestEnv.Field<DataGrid>(config, "dGridPri"), 0, 3);
+            ClickCell(TestEnv.Field<DataGrid>(config, "dGridState"), 0, 2);
+            TestEnv.Field<ComboBox>(config, "cbxWeekend").SelectedIndex = 2;
+            TestEnv.Field<ComboBox>(config, "cbxEmergency").SelectedIndex = 2;
+            TestEnv.Field<CheckBox>(config, "checkBoxAutoPostponed").Checked = false;
+            TestEnv.Field<CheckBox>(config, "checkBoxDefaultRemind").Checked = false;
+            TestEnv.Call(config, "btnNewQuickMission_Click", null, EventArgs.Empty);
+            DataTable quick = ((DataView)TestEnv.Field<DataGrid>(config, "dGridQuickMission").DataSource).Table;
+            quick.Rows[quick.Rows.Count - 1]["title"] = "午休";
+            ClickOk(config);
+            string shipped = Path.Combine(TestEnv.ProgramRoot, "data");
+            Assert.NotEqual(Content(Path.Combine(shipped, "priority.xml")), Content("../../data/priority.xml"));
+
+            Form1.restoreDefault();
+
+            foreach (string file in new[] { "defaultSortSettings.xml", "defaultSortSettings2.xml", "emergencySettings.xml", "weekendSettings.xml", "priority.xml", "types.xml", "state.xml", "quickMissions.xml" })
+            {
+                Assert.Equal(Content(Path.Combine(shipped, file)), Content("../../data/" + file));
+            }
+
+            DataRow expected = FirstRow(Path.Combine(shipped, "remind.xml"));
+            DataRow restored = FirstRow("../../data/remind.xml");
+            Assert.Equal(expected[0], restored[0]);
+            Assert.Equal(expected[1], restored[1]);
+            Assert.Equal(Path.GetFullPath(expected[2].ToString()), Path.GetFullPath(restored[2].ToString()));
+            Assert.Equal(FirstRow(Path.Combine(shipped, "config.xml"))[0], FirstRow("../../data/config.xml")[0]);
+        }
+
         [Fact]
         public void NewTypeOrPriorityNameMustBeNewAndNotBlank()
         {

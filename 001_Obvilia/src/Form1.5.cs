@@ -59,6 +59,8 @@ namespace Obvilia
             if (MessageBox.Show(Obvilia.Properties.Resources.mbxRestoreSettings, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 restoreDefault();
+                _priChangedInList = true;
+                _typeChangedInList = true;
                 MessageBox.Show(Obvilia.Properties.Resources.mbxRestoreSettingSucc);
             }
             _WindowSwitchingInnner = false;
