@@ -3,29 +3,38 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Obvilia.Tests
 {
-    public class ConfigTests
+    public class ConfigTests : IDisposable
     {
+        Form1 main;
+        FormConfig config;
+
         /// <summary>Opens the settings window on a fresh copy the way menuItem21 does.</summary>
-        static FormConfig OpenConfig(int page, out Form1 main)
+        FormConfig OpenConfig(int page)
         {
             TestEnv.FreshCopy();
-            main = TestEnv.StartForm1();
-            FormConfig config = new FormConfig(page, main);
-            config.Show();
+            this.main = TestEnv.StartForm1();
+            this.config = new FormConfig(page, this.main);
+            this.config.Show();
             Application.DoEvents();
-            return config;
+            return this.config;
         }
 
-        static string Res(string name)
+        public void Dispose()
         {
-            Type resources = typeof(FormConfig).Assembly.GetType("Obvilia.Properties.Resources");
-            return (string)resources.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            if (this.config != null)
+            {
+                this.config.Dispose();
+            }
+
+            if (this.main != null)
+            {
+                this.main.Dispose();
+            }
         }
 
         /// <summary>Runs action, closing each message box it shows; returns their texts.</summary>
@@ -98,8 +107,7 @@ namespace Obvilia.Tests
         [Fact]
         public void RenamedTypeIsSavedAndReservedTypeIsRefused()
         {
-            Form1 main;
-            FormConfig config = OpenConfig(0, out main);
+            FormConfig config = this.OpenConfig(0);
             DataGrid grid = TestEnv.Field<DataGrid>(config, "dGridTypes");
             DataTable types = ((DataView)grid.DataSource).Table;
             int reserved = Column("types.xml", "typeName").IndexOf(Form1._typeOthers);
@@ -111,21 +119,20 @@ namespace Obvilia.Tests
             grid.CurrentRowIndex = reserved;
             List<string> boxes = ClosingMessageBoxes(() => types.Rows[reserved]["type"] = "杂项");
 
-            Assert.Equal(new[] { Res("mbxReservedWordsChanging") }, boxes);
+            Assert.Equal(new[] { TestEnv.Resource("mbxReservedWordsChanging") }, boxes);
             Assert.Equal(Form1._typeOthers, types.Rows[reserved]["type"]);
             ClickOk(config);
             List<string> saved = Column("types.xml", "typeName");
             Assert.Contains("项目评审", saved);
             Assert.DoesNotContain(oldName, saved);
             Assert.Equal(Form1._typeOthers, saved[reserved]);
-            Assert.True(main._typeChangedInList);
+            Assert.True(this.main._typeChangedInList);
         }
 
         [Fact]
         public void PriorityMovedDownIsSavedInItsNewPlace()
         {
-            Form1 main;
-            FormConfig config = OpenConfig(0, out main);
+            FormConfig config = this.OpenConfig(0);
             List<string> before = Column("priority.xml", "name");
             DataGrid grid = TestEnv.Field<DataGrid>(config, "dGridPri");
 
@@ -136,14 +143,13 @@ namespace Obvilia.Tests
             List<string> expected = new List<string>(before);
             expected.Reverse(1, 2);
             Assert.Equal(expected, Column("priority.xml", "name"));
-            Assert.True(main._priChangedInList);
+            Assert.True(this.main._priChangedInList);
         }
 
         [Fact]
         public void PasswordSetInWindowIsAskedAtStartAndOnlyTheRightOnePasses()
         {
-            Form1 main;
-            FormConfig config = OpenConfig(3, out main);
+            FormConfig config = this.OpenConfig(3);
             TestEnv.Field<CheckBox>(config, "checkBoxPwdEnable").Checked = true;
             TestEnv.Field<TextBox>(config, "txtCurrPwd").Text = "口令 abc1";
             TestEnv.Field<TextBox>(config, "txtCurrPwdConfirm").Text = "口令 abc1";
@@ -157,13 +163,18 @@ namespace Obvilia.Tests
             pwd.Show();
             TextBox answer = TestEnv.Field<TextBox>(pwd, "txtAnswer");
             answer.Text = "蓝色";
-            Assert.Equal(new[] { Res("wrongPwd") }, ClosingMessageBoxes(() => TestEnv.Call(pwd, "btnAnswer_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { TestEnv.Resource("wrongPwd") }, ClosingMessageBoxes(() => TestEnv.Call(pwd, "btnAnswer_Click", null, EventArgs.Empty)));
             answer.Text = "红色";
-            Assert.Equal(new[] { Res("pwdDisplay") + "口令 abc1" }, ClosingMessageBoxes(() => TestEnv.Call(pwd, "btnAnswer_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { TestEnv.Resource("pwdDisplay") + "口令 abc1" }, ClosingMessageBoxes(() => TestEnv.Call(pwd, "btnAnswer_Click", null, EventArgs.Empty)));
+
+            Form1._pwdAuthorized = false;
+            FormPwd closed = new FormPwd();
+            closed.Show();
+            Assert.Equal(new[] { TestEnv.Resource("mbxCancelPwd") }, ClosingMessageBoxes(closed.Close));
 
             TextBox txtPwd = TestEnv.Field<TextBox>(pwd, "txtPwd");
             txtPwd.Text = "口令 abc";
-            Assert.Equal(new[] { Res("mbxWrongPwd") }, ClickOk(pwd));
+            Assert.Equal(new[] { TestEnv.Resource("mbxWrongPwd") }, ClickOk(pwd));
             Assert.False(Form1._pwdAuthorized);
             txtPwd.Text = "口令 abc1";
             Assert.Empty(ClickOk(pwd));
@@ -174,8 +185,7 @@ namespace Obvilia.Tests
         [Fact]
         public void NewQuickMissionIsSavedWithTheAlonePrefix()
         {
-            Form1 main;
-            FormConfig config = OpenConfig(1, out main);
+            FormConfig config = this.OpenConfig(1);
             int before = Column("quickMissions.xml", "source").Count;
             TestEnv.Call(config, "btnNewQuickMission_Click", null, EventArgs.Empty);
             DataGrid grid = TestEnv.Field<DataGrid>(config, "dGridQuickMission");
@@ -193,8 +203,7 @@ namespace Obvilia.Tests
         [Fact]
         public void QuickMissionPrivacyPickedInTheDropDownIsStoredAsItsValue()
         {
-            Form1 main;
-            FormConfig config = OpenConfig(1, out main);
+            FormConfig config = this.OpenConfig(1);
             TestEnv.Call(config, "btnNewQuickMission_Click", null, EventArgs.Empty);
             DataGrid grid = TestEnv.Field<DataGrid>(config, "dGridQuickMission");
             DataTable quick = ((DataView)grid.DataSource).Table;
@@ -237,8 +246,7 @@ namespace Obvilia.Tests
         [Fact]
         public void RestoreDefaultRebuildsTheShippedSettings()
         {
-            Form1 main;
-            FormConfig config = OpenConfig(0, out main);
+            FormConfig config = this.OpenConfig(0);
             ClickCell(TestEnv.Field<DataGrid>(config, "dGridPri"), 0, 3);
             ClickCell(TestEnv.Field<DataGrid>(config, "dGridState"), 0, 2);
             TestEnv.Field<ComboBox>(config, "cbxWeekend").SelectedIndex = 2;
@@ -276,9 +284,9 @@ namespace Obvilia.Tests
             TextBox name = TestEnv.Field<TextBox>(form, "txtName");
 
             name.Text = "  ";
-            Assert.Equal(new[] { Res("mbxWrongQuickMissionType") }, ClickOk(form));
+            Assert.Equal(new[] { TestEnv.Resource("mbxWrongQuickMissionType") }, ClickOk(form));
             name.Text = Column("types.xml", "typeName")[0];
-            Assert.Equal(new[] { Res("mbxDuplicateType") }, ClickOk(form));
+            Assert.Equal(new[] { TestEnv.Resource("mbxDuplicateType") }, ClickOk(form));
             Assert.Equal(string.Empty, FormNewComboBox._comboBoxNewValue);
             name.Text = " 培训 ";
             Assert.Empty(ClickOk(form));

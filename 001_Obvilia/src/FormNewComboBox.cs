@@ -93,7 +93,7 @@ namespace Obvilia
             {
                 if (row[isPri ? "name" : "typeName"].ToString() == name)
                 {
-                    MessageBox.Show(isPri ? Properties.Resources.mbxConfigDuplicatePri : Properties.Resources.mbxDuplicateType);
+                    MessageBox.Show(isPri ? Properties.Resources.mbxDuplicatePriority : Properties.Resources.mbxDuplicateType);
                     return;
                 }
             }

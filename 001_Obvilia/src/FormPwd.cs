@@ -6,9 +6,9 @@ namespace Obvilia
 {
     /// <summary>
     /// Asks for the start-up password (pwd.xml) before the main window opens. The right one sets
-    /// Form1._pwdAuthorized; closing the window without it leaves the flag false and Main ends
-    /// the program. A forgotten password is shown again to whoever gives the stored answer to the
-    /// stored question, or the stored e-mail when the user allowed recovery by e-mail.
+    /// Form1._pwdAuthorized; closing the window without it says so, leaves the flag false, and
+    /// Main ends the program. A forgotten password is shown again to whoever gives the stored
+    /// answer to the stored question, or the stored e-mail when the user allowed recovery by it.
     /// </summary>
     public class FormPwd : Form
     {
@@ -173,6 +173,7 @@ namespace Obvilia
             this.MinimizeBox = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Obvilia - 启动口令";
+            this.FormClosed += new FormClosedEventHandler(this.FormPwd_FormClosed);
             this.groupBoxRecover.ResumeLayout(false);
             this.groupBoxRecover.PerformLayout();
             this.ResumeLayout(false);
@@ -191,6 +192,14 @@ namespace Obvilia
             MessageBox.Show(Properties.Resources.mbxWrongPwd);
             this.txtPwd.Text = string.Empty;
             this.txtPwd.Focus();
+        }
+
+        private void FormPwd_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (!Form1._pwdAuthorized)
+            {
+                MessageBox.Show(Properties.Resources.mbxCancelPwd);
+            }
         }
 
         private void linkForget_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
