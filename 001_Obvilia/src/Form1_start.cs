@@ -154,7 +154,7 @@ namespace Obvilia
         /// Machine code as shown to the user and compared with the registration code: the MD5 of
         /// the text in upper-case hex.
         /// </summary>
-        private string bsDPEncr(string s)
+        internal static string bsDPEncr(string s)
         {
             byte[] hash = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(s));
             return BitConverter.ToString(hash).Replace("-", "");
