@@ -1,69 +1,89 @@
 using System;
-using System.Data;
+using System.Collections.Generic;
 using System.IO;
-using System.Text;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace Obvilia.Tests
 {
     public class ReportTests
     {
-        static readonly DateTime Sunday = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek);
-
-        /// <summary>Fresh data copy with the states, skin and resolution FormExport reads from Form1.</summary>
-        static void Prepare()
+        static string Sunday(int weeks)
         {
-            TestEnv.FreshCopy();
-            Form1.initStateAndType();
-            DataSet ds = new DataSet();
-            ds.ReadXml("../../data/userCustom.xml");
-            Form1._currSkin = ds.Tables[0].Rows[0]["skins"].ToString();
+            return DateTime.Today.AddDays(7 * weeks - (int)DateTime.Today.DayOfWeek).ToString("yyyy-MM-dd");
         }
 
-        /// <summary>Writes a weekly file; each mission is id, parentId, title, content, type, state, privacy.</summary>
-        static void WriteWeek(DateTime sunday, params string[][] missions)
+        static void AddMission(Form1 form, int weeks, string title, string memo, string type, string parentId, string state, string privacy)
         {
-            StringBuilder xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><Obvilia_missions>");
-            string day = sunday.ToString("yyyy-MM-dd");
-            foreach (string[] m in missions)
+            string sunday = Sunday(weeks);
+            form.insertNewMission("../../data/assignments/" + sunday + ".xml", title, memo, TestEnv.Resource("priCommon"), "1", type,
+                                  sunday, Convert.ToDateTime(sunday).AddDays(5).ToString("yyyy-MM-dd"), parentId, state, privacy, "null");
+        }
+
+        static List<Form> OpenForms()
+        {
+            List<Form> forms = new List<Form>();
+            foreach (Form f in Application.OpenForms)
             {
-                xml.AppendFormat("<Missions><id>{0}</id><parentId>{1}</parentId><title>{2}</title><content>{3}</content>"
-                    + "<priorityName>{7}</priorityName><priorityValue>1</priorityValue><type>{4}</type><startDate>{8}</startDate>"
-                    + "<deadLine>{8}</deadLine><state>{5}</state><privacy>{6}</privacy><alertTime>null</alertTime></Missions>",
-                    m[0], m[1], m[2], m[3], m[4], m[5], m[6], Form1._priCommon, day);
+                forms.Add(f);
             }
-            xml.Append("</Obvilia_missions>");
-            File.WriteAllText("../../data/assignments/" + day + ".xml", xml.ToString());
+            return forms;
         }
 
         /// <summary>
-        /// Opens FormExport while a timer closes the modal "no printer" box its constructor shows.
+        /// Runs open while a timer closes every message box (FormExport's "no printer" box first of
+        /// all). Once a FormExport is on screen the timer hands it to inspect and closes it.
         /// </summary>
-        static FormExport Open(Func<FormExport> create)
+        static void WithMessageBoxesClosed(Action open, Action<FormExport> inspect)
         {
+            FormExport shown = null;
+            ExceptionDispatchInfo failure = null;
             Timer timer = new Timer();
-            timer.Interval = 200;
+            timer.Interval = 100;
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms)
+                foreach (Form f in OpenForms())
                 {
-                    if (!(f is FormExport))
+                    if (f.GetType().Name == "MessageBoxForm")
                     {
                         f.Close();
-                        break;
+                    }
+                    else if (inspect != null && shown == null && f is FormExport && f.Visible)
+                    {
+                        shown = (FormExport)f;
+                        try
+                        {
+                            inspect(shown);
+                        }
+                        catch (Exception e)
+                        {
+                            failure = ExceptionDispatchInfo.Capture(e);
+                        }
+                        f.Close();
                     }
                 }
             };
             timer.Start();
             try
             {
-                return create();
+                open();
             }
             finally
             {
                 timer.Dispose();
             }
+            if (failure != null)
+            {
+                failure.Throw();
+            }
+            Assert.True(inspect == null || shown != null, "no export window was shown");
+        }
+
+        static string Preview(FormExport fe)
+        {
+            return TestEnv.Field<RichTextBox>(fe, "rtxBoxPreview").Text;
         }
 
         static string PlainText(string rtfFile)
@@ -75,149 +95,181 @@ namespace Obvilia.Tests
             }
         }
 
-        static DataTable WeekGridTable()
-        {
-            DataTable dt = new DataTable();
-            foreach (string c in new[] { "id", "parentId", "title", "content", "deadLine", "priority", "state", "privacy" })
-                dt.Columns.Add(c);
-            string day = Sunday.ToString("yyyy-MM-dd");
-            dt.Rows.Add("1", "null", "写周报 {草稿} C:\\docs", "先列提纲", day, Form1._priCommon, Form1._stateUnfinished, "work");
-            dt.Rows.Add("2", "1", "收集数据", "找销售部", day, Form1._priCommon, Form1._stateFinished, "work");
-            dt.Rows.Add("3", "null", "买菜", "", day, Form1._priCommon, Form1._stateUnfinished, "personal");
-            return dt;
-        }
-
         [Fact]
-        public void WeekListRtfHoldsEveryTitleAndTheMemoWhenAsked()
+        public void WeekListExportHoldsEveryTitleAndTheMemoWhenAsked()
         {
-            Prepare();
-            FormExport fe = Open(() => new FormExport(WeekGridTable(), "week"));
-            CheckBox memo = TestEnv.Field<CheckBox>(fe, "checkBoxMemo");
-            TestEnv.Field<ComboBox>(fe, "comboBoxTaskProperty").SelectedIndex = 2;
-            string file = Path.GetFullPath("week.rtf");
+            TestEnv.FreshCopy();
+            using (Form1 form = TestEnv.StartForm1())
+            {
+                form.Show();
+                AddMission(form, 0, "写周报 {草稿} C:\\docs", "先列提纲", TestEnv.Resource("typeOther"), "null", TestEnv.Resource("stateUnfinished"), "work");
+                form.menuItem6_Click(form, EventArgs.Empty);
+                string file = Path.GetFullPath("week.rtf");
 
-            memo.Checked = true;
-            TestEnv.Call(fe, "saveToFile", file, false);
-            string text = PlainText(file);
-            Assert.Contains("写周报 {草稿} C:\\docs", text);
-            Assert.Contains("收集数据", text);
-            Assert.Contains("买菜", text);
-            Assert.Contains("先列提纲", text);
-            Assert.Contains("找销售部", text);
+                WithMessageBoxesClosed(() => TestEnv.Call(form, "menuItem12_Click", form, EventArgs.Empty), fe =>
+                {
+                    string preview = Preview(fe);
+                    foreach (string title in new[] { TestEnv.Resource("testTitleMain"), TestEnv.Resource("testTitleSub"), TestEnv.Resource("testTitle"), "写周报 {草稿} C:\\docs" })
+                    {
+                        Assert.Contains(title, preview);
+                    }
+                    Assert.Contains("先列提纲", preview);
 
-            memo.Checked = false;
-            TestEnv.Call(fe, "saveToFile", file, false);
-            text = PlainText(file);
-            Assert.Contains("收集数据", text);
-            Assert.DoesNotContain("先列提纲", text);
-            fe.Dispose();
+                    TestEnv.Field<CheckBox>(fe, "checkBoxMemo").Checked = false;
+                    TestEnv.Call(fe, "saveToFile", file, false);
+                });
+
+                string text = PlainText(file);
+                Assert.Contains("写周报 {草稿} C:\\docs", text);
+                Assert.Contains(TestEnv.Resource("testTitleSub"), text);
+                Assert.DoesNotContain("先列提纲", text);
+                Assert.DoesNotContain(TestEnv.Resource("testMemo"), text);
+                // Closing remembers the choice for the next export.
+                XmlDocument custom = new XmlDocument();
+                custom.Load("../../data/userCustom.xml");
+                Assert.Equal("False", custom.DocumentElement["exportContainsMemo"].InnerText);
+            }
         }
 
         [Fact]
         public void ReloadAppliesThePrivacyAndStateFilters()
         {
-            Prepare();
-            FormExport fe = Open(() => new FormExport(WeekGridTable(), "week"));
-            RichTextBox preview = TestEnv.Field<RichTextBox>(fe, "rtxBoxPreview");
-            Assert.Contains("买菜", preview.Text);
+            TestEnv.FreshCopy();
+            using (Form1 form = TestEnv.StartForm1())
+            {
+                form.Show();
+                AddMission(form, 0, "写周报", "先列提纲", TestEnv.Resource("typeOther"), "null", TestEnv.Resource("stateUnfinished"), "work");
+                AddMission(form, 0, "收集数据", "找销售部", TestEnv.Resource("typeOther"), "4", TestEnv.Resource("stateFinished"), "work");
+                AddMission(form, 0, "买菜", "", TestEnv.Resource("typeOther"), "null", TestEnv.Resource("stateUnfinished"), "personal");
+                form.menuItem6_Click(form, EventArgs.Empty);
 
-            // Work only: the personal mission goes.
-            TestEnv.Field<ComboBox>(fe, "comboBoxTaskProperty").SelectedIndex = 0;
-            TestEnv.Call(fe, "btnReload_Click", null, EventArgs.Empty);
-            Assert.DoesNotContain("买菜", preview.Text);
-            Assert.Contains("收集数据", preview.Text);
+                WithMessageBoxesClosed(() => TestEnv.Call(form, "menuItem12_Click", form, EventArgs.Empty), fe =>
+                {
+                    Assert.Contains("买菜", Preview(fe));
 
-            // Unfinished unticked: the unfinished parent stays, title only, above its finished child.
-            TestEnv.Field<CheckBox>(fe, "checkBoxMemo").Checked = true;
-            CheckedListBox states = TestEnv.Field<CheckedListBox>(fe, "cbxListBoxState");
-            states.SetItemChecked(states.Items.IndexOf(Form1._stateUnfinished), false);
-            TestEnv.Call(fe, "btnReload_Click", null, EventArgs.Empty);
-            Assert.Contains("写周报", preview.Text);
-            Assert.DoesNotContain("先列提纲", preview.Text);
-            Assert.Contains("收集数据", preview.Text);
-            Assert.Contains("找销售部", preview.Text);
-            fe.Dispose();
+                    // Work only: the personal mission goes.
+                    TestEnv.Field<ComboBox>(fe, "comboBoxTaskProperty").SelectedIndex = 0;
+                    TestEnv.Call(fe, "btnReload_Click", fe, EventArgs.Empty);
+                    Assert.DoesNotContain("买菜", Preview(fe));
+                    Assert.Contains("先列提纲", Preview(fe));
+
+                    // Unfinished unticked: the unfinished parent stays, title only, above its finished child.
+                    CheckedListBox states = TestEnv.Field<CheckedListBox>(fe, "cbxListBoxState");
+                    states.SetItemChecked(states.Items.IndexOf(TestEnv.Resource("stateUnfinished")), false);
+                    TestEnv.Call(fe, "btnReload_Click", fe, EventArgs.Empty);
+                    Assert.Contains("写周报", Preview(fe));
+                    Assert.DoesNotContain("先列提纲", Preview(fe));
+                    Assert.Contains("收集数据", Preview(fe));
+                    Assert.Contains("找销售部", Preview(fe));
+                });
+            }
+        }
+
+        /// <summary>The text from a report's only heading of this type to the next heading.</summary>
+        static string Section(string report, string type)
+        {
+            string heading = "*   " + type;
+            int start = report.IndexOf(heading);
+            Assert.True(start >= 0 && start == report.LastIndexOf(heading), report);
+            int end = report.IndexOf("*   ", start + heading.Length);
+            return end < 0 ? report.Substring(start) : report.Substring(start, end - start);
         }
 
         [Fact]
         public void MonthReportGroupsMissionsByType()
         {
-            Prepare();
-            WriteWeek(Sunday,
-                new[] { "1", "null", "周会", "", "会议", Form1._stateUnfinished, "work" },
-                new[] { "2", "null", "整理桌面", "", Form1._typeOthers, Form1._stateFinished, "work" },
-                new[] { "3", "null", "评审会", "", "会议", Form1._stateFinished, "work" },
-                new[] { "4", "null", "取消的会", "", "会议", Form1._stateCancel, "work" });
-            FormExport fe = Open(() => new FormExport("monthReport"));
-            string file = Path.GetFullPath("month.rtf");
-            TestEnv.Call(fe, "saveReportToFile", file, false);
-            string text = PlainText(file);
+            TestEnv.FreshCopy();
+            using (Form1 form = TestEnv.StartForm1())
+            {
+                string meeting = "会议";
+                AddMission(form, 0, "周会", "", meeting, "null", TestEnv.Resource("stateUnfinished"), "work");
+                AddMission(form, 0, "评审会", "", meeting, "null", TestEnv.Resource("stateFinished"), "work");
+                AddMission(form, 0, "取消的会", "", meeting, "null", TestEnv.Resource("stateCancel"), "work");
 
-            int meetings = text.IndexOf("*   会议");
-            int others = text.IndexOf("*   " + Form1._typeOthers);
-            Assert.True(meetings >= 0 && others >= 0, text);
-            Assert.Equal(meetings, text.LastIndexOf("*   会议"));
-            int first = text.IndexOf("周会"), second = text.IndexOf("评审会"), third = text.IndexOf("整理桌面");
-            Assert.True(meetings < first && meetings < second && others < third, text);
-            Assert.True((first < others) == (second < others), text);
-            // Reports leave cancelled missions out until that state is ticked.
-            Assert.DoesNotContain("取消的会", text);
-            fe.Dispose();
+                WithMessageBoxesClosed(() => TestEnv.Call(form, "menuItem18_Click", form, EventArgs.Empty), fe =>
+                {
+                    string text = Preview(fe);
+                    // One heading per type, each mission in the section of its own type.
+                    string meetings = Section(text, meeting), others = Section(text, TestEnv.Resource("typeOther"));
+                    Assert.Contains("周会", meetings);
+                    Assert.Contains("评审会", meetings);
+                    Assert.Contains(TestEnv.Resource("testTitleMain"), others);
+                    Assert.Contains(TestEnv.Resource("testTitle"), others);
+                    // Reports leave cancelled missions out until that state is ticked.
+                    Assert.DoesNotContain("取消的会", text);
+                });
+            }
         }
 
         [Fact]
         public void WeekReportReloadsAnotherChosenWeek()
         {
-            Prepare();
-            WriteWeek(Sunday, new[] { "1", "null", "本周的事", "", Form1._typeOthers, Form1._stateUnfinished, "work" });
-            WriteWeek(Sunday.AddDays(-7), new[] { "1", "null", "上周的事", "", Form1._typeOthers, Form1._stateUnfinished, "work" });
-            FormExport fe = Open(() => new FormExport("weekReport"));
-            RichTextBox preview = TestEnv.Field<RichTextBox>(fe, "rtxBoxPreview");
-            Assert.Contains("本周的事", preview.Text);
+            TestEnv.FreshCopy();
+            using (Form1 form = TestEnv.StartForm1())
+            {
+                AddMission(form, -1, "上周的事", "", TestEnv.Resource("typeOther"), "null", TestEnv.Resource("stateUnfinished"), "work");
+                FormExport fe = null;
+                WithMessageBoxesClosed(() => fe = new FormExport("weekReport"), null);
+                Assert.Contains(TestEnv.Resource("testTitleMain"), Preview(fe));
 
-            DateTimePicker picker = TestEnv.Field<DateTimePicker>(fe, "dTime");
-            picker.Value = Sunday.AddDays(-4);
-            TestEnv.Call(fe, "dTime_CloseUp", picker, EventArgs.Empty);
-            TestEnv.Call(fe, "btnReload_Click", null, EventArgs.Empty);
+                DateTimePicker picker = TestEnv.Field<DateTimePicker>(fe, "dTime");
+                picker.Value = Convert.ToDateTime(Sunday(-1)).AddDays(3);
+                TestEnv.Call(fe, "dTime_CloseUp", picker, EventArgs.Empty);
+                TestEnv.Call(fe, "btnReload_Click", fe, EventArgs.Empty);
 
-            Assert.Equal(Sunday.AddDays(-7), picker.Value.Date);
-            Assert.Contains("上周的事", preview.Text);
-            Assert.DoesNotContain("本周的事", preview.Text);
-            fe.Dispose();
+                Assert.Equal(Sunday(-1), picker.Value.ToString("yyyy-MM-dd"));
+                Assert.Contains("上周的事", Preview(fe));
+                Assert.DoesNotContain(TestEnv.Resource("testTitleMain"), Preview(fe));
+                fe.Dispose();
+            }
+        }
+
+        static FormStat OpenStat(Form1 form)
+        {
+            TestEnv.Call(form, "menuItem28_Click", form, EventArgs.Empty);
+            foreach (Form f in OpenForms())
+            {
+                if (f is FormStat)
+                {
+                    return (FormStat)f;
+                }
+            }
+            return null;
         }
 
         [Fact]
-        public void StatisticsCountUnfinishedAndOtherMissionsOfAllWeeks()
+        public void StatisticsCountUnfinishedAndOtherMissionsOfEveryWeek()
         {
-            Prepare();
-            foreach (string f in Directory.GetFiles("../../data/assignments"))
-                File.Delete(f);
-            using (FormStat empty = new FormStat(Form1._stateUnfinished))
+            TestEnv.FreshCopy();
+            using (Form1 form = TestEnv.StartForm1())
             {
-                Assert.Equal(0, TestEnv.Field<ListView>(empty, "listViewWeeks").Items.Count);
-                Assert.False(TestEnv.Field<LinkLabel>(empty, "linkLblMoreStat").Visible);
-            }
+                foreach (string f in Directory.GetFiles("../../data/assignments"))
+                {
+                    File.Delete(f);
+                }
+                using (FormStat empty = OpenStat(form))
+                {
+                    Assert.Equal(TestEnv.Resource("msgStatNoResult"), TestEnv.Field<Label>(empty, "lblUnfinished").Text);
+                    Assert.False(TestEnv.Field<LinkLabel>(empty, "linkLblMoreStat").Visible);
+                }
 
-            WriteWeek(Sunday,
-                new[] { "1", "null", "a", "", Form1._typeOthers, Form1._stateUnfinished, "work" },
-                new[] { "2", "1", "b", "", Form1._typeOthers, Form1._stateFinished, "work" },
-                new[] { "3", "null", "c", "", Form1._typeOthers, Form1._stateUnfinished, "personal" });
-            WriteWeek(Sunday.AddDays(-7),
-                new[] { "1", "null", "d", "", Form1._typeOthers, Form1._stateFinished, "work" },
-                new[] { "2", "null", "e", "", Form1._typeOthers, Form1._stateCancel, "work" });
-            File.WriteAllText("../../data/assignments/" + Sunday.AddDays(-14).ToString("yyyy-MM-dd") + ".xml", "<Obvilia_missions />");
+                string unfinished = TestEnv.Resource("stateUnfinished"), type = TestEnv.Resource("typeOther");
+                AddMission(form, 0, "a", "", type, "null", unfinished, "work");
+                AddMission(form, 0, "b", "", type, "1", TestEnv.Resource("stateFinished"), "work");
+                AddMission(form, 0, "c", "", type, "null", unfinished, "personal");
+                AddMission(form, -1, "d", "", type, "null", TestEnv.Resource("stateFinished"), "work");
+                AddMission(form, -1, "e", "", type, "null", TestEnv.Resource("stateCancel"), "work");
+                File.WriteAllText("../../data/assignments/" + Sunday(-2) + ".xml", "<Obvilia_missions />");
 
-            using (FormStat fs = new FormStat(Form1._stateUnfinished))
-            {
-                Assert.Equal(2, TestEnv.Field<int>(fs, "_unfinishedItems"));
-                Assert.Equal(3, TestEnv.Field<int>(fs, "_otherItems"));
-                ListView weeks = TestEnv.Field<ListView>(fs, "listViewWeeks");
-                Assert.Equal(2, weeks.Items.Count);
-                Assert.Equal(Sunday.AddDays(-7).ToString("yyyy-MM-dd"), weeks.Items[0].Text);
-                Assert.Equal("0", weeks.Items[0].SubItems[1].Text);
-                Assert.Equal("2", weeks.Items[0].SubItems[2].Text);
-                Assert.Equal("2", weeks.Items[1].SubItems[1].Text);
-                Assert.Equal("1", weeks.Items[1].SubItems[2].Text);
+                using (FormStat stat = OpenStat(form))
+                {
+                    Assert.Equal(2, TestEnv.Field<int>(stat, "_unfinishedItems"));
+                    Assert.Equal(3, TestEnv.Field<int>(stat, "_otherItems"));
+                    ListView weeks = TestEnv.Field<ListView>(stat, "listViewWeeks");
+                    Assert.Equal(2, weeks.Items.Count);
+                    Assert.Equal(new[] { Sunday(-1), "0", "2" }, new[] { weeks.Items[0].Text, weeks.Items[0].SubItems[1].Text, weeks.Items[0].SubItems[2].Text });
+                    Assert.Equal(new[] { Sunday(0), "2", "1" }, new[] { weeks.Items[1].Text, weeks.Items[1].SubItems[1].Text, weeks.Items[1].SubItems[2].Text });
+                }
             }
         }
     }
