@@ -2100,8 +2100,9 @@ namespace Obvilia
         bool _reportDataSourceChanged;
         private void dTime_CloseUp(object sender, EventArgs e)
         {
-            // Only the drop-down's CloseUp sets this. A date typed without opening the drop-down
-            // does not reload the data; reload then only re-sorts the current table.
+            // Only the drop-down sets this, on CloseUp and also on DropDown (Mono raises no
+            // CloseUp). A date typed without opening the drop-down does not reload the data;
+            // reload then only re-sorts the current table.
             _reportDataSourceChanged = true;
         }
         #endregion
@@ -2713,6 +2714,7 @@ namespace Obvilia
             this.dTime.Name = "dTime";
             this.toolTip1.SetToolTip(this.dTime, resources.GetString("dTime.ToolTip"));
             this.dTime.CloseUp += new System.EventHandler(this.dTime_CloseUp);
+            this.dTime.DropDown += new System.EventHandler(this.dTime_CloseUp);
             // 
             // saveFileDialog1
             // 
