@@ -116,5 +116,25 @@ namespace Obvilia.Tests
             Assert.Equal(titles.IndexOf(TestEnv.Resource("testTitleMain")) + 1, titles.IndexOf(TestEnv.Resource("testTitleSub")));
             form.Dispose();
         }
+
+        [Fact]
+        public void ClickingAParentsMarkFoldsAndShowsItsSubMissions()
+        {
+            TestEnv.FreshCopy();
+            Form1 form = TestEnv.StartForm1();
+            ImgDataGrid grid = TestEnv.Field<ImgDataGrid>(form, "dGrid");
+            int main = Shown(form, "dGrid", "id").IndexOf("1");
+
+            TestEnv.Call(form, "missionTip_CellButtonClicked", grid, new DataGridCellButtonClickEventArgs(main));
+            Assert.DoesNotContain("2", Shown(form, "dGrid", "id"));
+            main = Shown(form, "dGrid", "id").IndexOf("1");
+            Assert.Equal("fatherExpandable", Shown(form, "dGrid", "expandable")[main]);
+
+            TestEnv.Call(form, "missionTip_CellButtonClicked", grid, new DataGridCellButtonClickEventArgs(main));
+            List<string> ids = Shown(form, "dGrid", "id");
+            Assert.Equal(ids.IndexOf("1") + 1, ids.IndexOf("2"));
+            Assert.Equal("fatherUnexpandable", Shown(form, "dGrid", "expandable")[ids.IndexOf("1")]);
+            form.Dispose();
+        }
     }
 }

@@ -241,6 +241,14 @@ namespace Obvilia
                 {
                     column = new DataGridTimePickerColumn();
                 }
+                else if (_missionColumns[i] == "subMissionTip")
+                {
+                    ObbeRio.DataGridTipButtonColumn tip = new ObbeRio.DataGridTipButtonColumn(i, "../../imgs/father.bmp", "../../imgs/son.bmp", "../../imgs/fatherAfterClick.bmp", string.Empty, string.Empty);
+                    tip.CellButtonClicked += new DataGridCellButtonClickEventHandler(missionTip_CellButtonClicked);
+                    grid.MouseDown += new MouseEventHandler(tip.HandleMouseDown);
+                    grid.MouseUp += new MouseEventHandler(tip.HandleMouseUp);
+                    column = tip;
+                }
                 else
                 {
                     column = new DataGridTextBoxColumn();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ImgDataGridControl;
@@ -208,6 +209,60 @@ namespace Obvilia
         private void cbxPersonalAffairs_CheckedChanged(object sender, EventArgs e)
         {
             cbxWorks_CheckedChanged(sender, e);
+        }
+
+        /// <summary>
+        /// A click on a parent's mark folds its sub-missions away (kept with the table) or shows
+        /// them again after it.
+        /// </summary>
+        private void missionTip_CellButtonClicked(DataGrid sender, DataGridCellButtonClickEventArgs e)
+        {
+            DataTable table = ((DataView)sender.DataSource).Table;
+            DataRow parent = table.Rows[e.RowIndex];
+            string expandable = parent["expandable"].ToString();
+            if (expandable != "fatherUnexpandable" && expandable != "fatherExpandable")
+            {
+                return;
+            }
+            bool multi = table.Columns.Contains("fileName");
+            string key = (multi ? parent["fileName"].ToString() + "/" : "") + parent["id"].ToString();
+            bool catchChange = _catchDataSourceChangeInView;
+            _catchDataSourceChangeInView = false;
+            if (expandable == "fatherUnexpandable")
+            {
+                List<object[]> sons = new List<object[]>();
+                for (int i = table.Rows.Count - 1; i >= 0; i--)
+                {
+                    DataRow row = table.Rows[i];
+                    if (row != parent && row["parentId"].ToString() == parent["id"].ToString()
+                        && (!multi || row["fileName"].ToString() == parent["fileName"].ToString()))
+                    {
+                        sons.Insert(0, row.ItemArray);
+                        table.Rows.Remove(row);
+                    }
+                }
+                if (sons.Count > 0)
+                {
+                    table.ExtendedProperties[key] = sons;
+                    parent["expandable"] = "fatherExpandable";
+                }
+            }
+            else
+            {
+                List<object[]> sons = table.ExtendedProperties[key] as List<object[]>;
+                if (sons != null)
+                {
+                    foreach (object[] son in sons)
+                    {
+                        table.Rows.Add(son);
+                    }
+                }
+                table.ExtendedProperties.Remove(key);
+                parent["expandable"] = "fatherUnexpandable";
+                sortInterface(multi ? "multiSort" : "singleSort", cbxSortMode.SelectedIndex, table);
+            }
+            table.AcceptChanges();
+            _catchDataSourceChangeInView = catchChange;
         }
 
         /// <summary>
