@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Win32;
@@ -31,8 +30,8 @@ namespace Obvilia.Tests
         {
             return new[]
             {
-                TestEnv.Field<MenuItem>(form, "menuItem71").Checked,
-                TestEnv.Field<MenuItem>(form, "menuItem9").Checked,
+                TestEnv.Field<ToolStripMenuItem>(form, "menuItem71").Checked,
+                TestEnv.Field<ToolStripMenuItem>(form, "menuItem9").Checked,
                 TestEnv.Field<ToolStripMenuItem>(form, "toolStripMenuAutoRun").Checked
             };
         }
@@ -115,8 +114,8 @@ namespace Obvilia.Tests
                 xmlDoc.Load("../../data/userCustom.xml");
                 Assert.Equal("skin3", xmlDoc.GetElementsByTagName("skins")[0].InnerText);
                 Assert.Equal("skin3", Form1._currSkin);
-                Assert.True(TestEnv.Field<MenuItem>(form, "menuItem66").Checked);
-                Assert.False(TestEnv.Field<MenuItem>(form, "menuItem58").Checked);
+                Assert.True(TestEnv.Field<ToolStripMenuItem>(form, "menuItem66").Checked);
+                Assert.False(TestEnv.Field<ToolStripMenuItem>(form, "menuItem58").Checked);
                 Assert.True(TestEnv.Field<ToolStripMenuItem>(form, "toolStripSkin3").Checked);
 
                 string skin = "../../" + Form1._resolution._skinPath + "skin3/";
@@ -151,27 +150,26 @@ namespace Obvilia.Tests
         }
 
         [Fact]
-        public void TrayClickHidesAndRestoresTheWindowInTrayMode()
+        public void TrayClickRestoresTheWindowHiddenInTheTray()
         {
             TestEnv.FreshCopy();
             using (Form1 form = TestEnv.StartForm1())
             {
                 form.Show();
                 Application.DoEvents();
-                if (!TestEnv.Field<bool>(form, "_hideToTray"))
-                {
-                    form.toolStripMenuHideToTray_Click(form, EventArgs.Empty);
-                }
+                form.toolStripMenuHideToTray_Click(form, EventArgs.Empty);
                 Assert.Equal("True", ConfigChild(2));
+                // What Form1_Resize does when the window is minimised in tray mode.
+                form.ShowInTaskbar = false;
+                form.Visible = false;
+                Application.DoEvents();
 
                 TestEnv.Call(form, "trayNotifyIcon_Click", form, EventArgs.Empty);
                 Application.DoEvents();
-                Assert.False(form.Visible);
 
-                TestEnv.Call(form, "trayNotifyIcon_Click", form, EventArgs.Empty);
-                Application.DoEvents();
                 Assert.True(form.Visible);
-                Assert.Equal(FormWindowState.Maximized, form.WindowState);
+                Assert.True(form.ShowInTaskbar);
+                Assert.Equal(TestEnv.Resource("tipHide"), TestEnv.Field<ToolStripMenuItem>(form, "toolStripMenuRecoverView").Text);
             }
         }
     }

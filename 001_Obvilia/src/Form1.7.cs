@@ -569,7 +569,8 @@ namespace Obvilia
                 }
                 else if (myMouseEvtAgs.Button == MouseButtons.Left)
                 {
-                    if (this.WindowState == FormWindowState.Minimized)
+                    // A window hidden in the tray counts as minimised (Mono reports it as Normal).
+                    if (this.WindowState == FormWindowState.Minimized || !this.Visible)
                     {
                         recoverFromTray();
                     }
@@ -719,7 +720,7 @@ namespace Obvilia
         /// </summary>
         private void toolStripMenuRecoverView_Click(object sender, System.EventArgs e)
         {
-            if (this.WindowState == FormWindowState.Minimized)
+            if (this.WindowState == FormWindowState.Minimized || !this.Visible)
             {
                 recoverFromTray();
             }
