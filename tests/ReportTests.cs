@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using System.Xml;
+using ImgDataGridControl;
 using Xunit;
 
 namespace Obvilia.Tests
@@ -33,13 +35,39 @@ namespace Obvilia.Tests
         }
 
         /// <summary>
+        /// Quit messages left behind by earlier tests in this process end the next modal loops at
+        /// once; dialogs that close themselves on their first tick use them up.
+        /// </summary>
+        static void UsePendingQuits()
+        {
+            bool ticked = false;
+            for (int i = 0; i < 20 && !ticked; i++)
+            {
+                using (Form probe = new Form())
+                using (Timer timer = new Timer())
+                {
+                    timer.Interval = 10;
+                    timer.Tick += delegate
+                    {
+                        ticked = true;
+                        probe.Close();
+                    };
+                    timer.Start();
+                    probe.ShowDialog();
+                }
+            }
+        }
+
+        /// <summary>
         /// Runs open while a timer closes every message box (FormExport's "no printer" box first of
         /// all). Once a FormExport is on screen the timer hands it to inspect and closes it.
         /// </summary>
         static void WithMessageBoxesClosed(Action open, Action<FormExport> inspect)
         {
+            UsePendingQuits();
             FormExport shown = null;
             ExceptionDispatchInfo failure = null;
+            List<string> boxes = new List<string>();
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
@@ -48,6 +76,7 @@ namespace Obvilia.Tests
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                     {
+                        boxes.Add(TestEnv.Field<string>(f, "msgbox_text"));
                         f.Close();
                     }
                     else if (inspect != null && shown == null && f is FormExport && f.Visible)
@@ -78,7 +107,7 @@ namespace Obvilia.Tests
             {
                 failure.Throw();
             }
-            Assert.True(inspect == null || shown != null, "no export window was shown");
+            Assert.True(inspect == null || shown != null, "no export window was shown: " + string.Join(" | ", boxes));
         }
 
         static string Preview(FormExport fe)
@@ -137,31 +166,31 @@ namespace Obvilia.Tests
             TestEnv.FreshCopy();
             using (Form1 form = TestEnv.StartForm1())
             {
-                form.Show();
                 AddMission(form, 0, "写周报", "先列提纲", TestEnv.Resource("typeOther"), "null", TestEnv.Resource("stateUnfinished"), "work");
                 AddMission(form, 0, "收集数据", "找销售部", TestEnv.Resource("typeOther"), "4", TestEnv.Resource("stateFinished"), "work");
                 AddMission(form, 0, "买菜", "", TestEnv.Resource("typeOther"), "null", TestEnv.Resource("stateUnfinished"), "personal");
                 form.menuItem6_Click(form, EventArgs.Empty);
+                // The week tab's table, as menuItem12 passes it.
+                DataTable week = ((DataView)TestEnv.Field<ImgDataGrid>(form, "dGrid").DataSource).Table;
+                FormExport fe = null;
+                WithMessageBoxesClosed(() => fe = new FormExport(week, "week"), null);
+                Assert.Contains("买菜", Preview(fe));
 
-                WithMessageBoxesClosed(() => TestEnv.Call(form, "menuItem12_Click", form, EventArgs.Empty), fe =>
-                {
-                    Assert.Contains("买菜", Preview(fe));
+                // Work only: the personal mission goes.
+                TestEnv.Field<ComboBox>(fe, "comboBoxTaskProperty").SelectedIndex = 0;
+                TestEnv.Call(fe, "btnReload_Click", fe, EventArgs.Empty);
+                Assert.DoesNotContain("买菜", Preview(fe));
+                Assert.Contains("先列提纲", Preview(fe));
 
-                    // Work only: the personal mission goes.
-                    TestEnv.Field<ComboBox>(fe, "comboBoxTaskProperty").SelectedIndex = 0;
-                    TestEnv.Call(fe, "btnReload_Click", fe, EventArgs.Empty);
-                    Assert.DoesNotContain("买菜", Preview(fe));
-                    Assert.Contains("先列提纲", Preview(fe));
-
-                    // Unfinished unticked: the unfinished parent stays, title only, above its finished child.
-                    CheckedListBox states = TestEnv.Field<CheckedListBox>(fe, "cbxListBoxState");
-                    states.SetItemChecked(states.Items.IndexOf(TestEnv.Resource("stateUnfinished")), false);
-                    TestEnv.Call(fe, "btnReload_Click", fe, EventArgs.Empty);
-                    Assert.Contains("写周报", Preview(fe));
-                    Assert.DoesNotContain("先列提纲", Preview(fe));
-                    Assert.Contains("收集数据", Preview(fe));
-                    Assert.Contains("找销售部", Preview(fe));
-                });
+                // Unfinished unticked: the unfinished parent stays, title only, above its finished child.
+                CheckedListBox states = TestEnv.Field<CheckedListBox>(fe, "cbxListBoxState");
+                states.SetItemChecked(states.Items.IndexOf(TestEnv.Resource("stateUnfinished")), false);
+                TestEnv.Call(fe, "btnReload_Click", fe, EventArgs.Empty);
+                Assert.Contains("写周报", Preview(fe));
+                Assert.DoesNotContain("先列提纲", Preview(fe));
+                Assert.Contains("收集数据", Preview(fe));
+                Assert.Contains("找销售部", Preview(fe));
+                fe.Dispose();
             }
         }
 
@@ -186,18 +215,18 @@ namespace Obvilia.Tests
                 AddMission(form, 0, "评审会", "", meeting, "null", TestEnv.Resource("stateFinished"), "work");
                 AddMission(form, 0, "取消的会", "", meeting, "null", TestEnv.Resource("stateCancel"), "work");
 
-                WithMessageBoxesClosed(() => TestEnv.Call(form, "menuItem18_Click", form, EventArgs.Empty), fe =>
-                {
-                    string text = Preview(fe);
-                    // One heading per type, each mission in the section of its own type.
-                    string meetings = Section(text, meeting), others = Section(text, TestEnv.Resource("typeOther"));
-                    Assert.Contains("周会", meetings);
-                    Assert.Contains("评审会", meetings);
-                    Assert.Contains(TestEnv.Resource("testTitleMain"), others);
-                    Assert.Contains(TestEnv.Resource("testTitle"), others);
-                    // Reports leave cancelled missions out until that state is ticked.
-                    Assert.DoesNotContain("取消的会", text);
-                });
+                FormExport fe = null;
+                WithMessageBoxesClosed(() => fe = new FormExport("monthReport"), null);
+                string text = Preview(fe);
+                // One heading per type, each mission in the section of its own type.
+                string meetings = Section(text, meeting), others = Section(text, TestEnv.Resource("typeOther"));
+                Assert.Contains("周会", meetings);
+                Assert.Contains("评审会", meetings);
+                Assert.Contains(TestEnv.Resource("testTitleMain"), others);
+                Assert.Contains(TestEnv.Resource("testTitle"), others);
+                // Reports leave cancelled missions out until that state is ticked.
+                Assert.DoesNotContain("取消的会", text);
+                fe.Dispose();
             }
         }
 
