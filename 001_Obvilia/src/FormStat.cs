@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace Obvilia
 {
     /// <summary>
-    /// 统计成功率: counts the missions of every weekly file in data/assignments, those still in the
+    /// 任务完成率统计: counts the missions of every weekly file in data/assignments, those still in the
     /// unfinished state against all others, as a pie with its numbers. The link below it shows the
     /// same counts week by week.
     /// </summary>
@@ -172,7 +172,7 @@ namespace Obvilia
             this.listViewWeeks.Columns.Add("周", 100);
             this.listViewWeeks.Columns.Add(Properties.Resources.tipUnfinishedItems, 110);
             this.listViewWeeks.Columns.Add(Properties.Resources.tipOtherItems, 110);
-            this.listViewWeeks.Columns.Add("成功率", 70);
+            this.listViewWeeks.Columns.Add("完成率", 70);
             this.listViewWeeks.FullRowSelect = true;
             this.listViewWeeks.Location = new Point(12, 230);
             this.listViewWeeks.Size = new Size(416, 200);
@@ -193,7 +193,7 @@ namespace Obvilia
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "统计成功率";
+            this.Text = "任务完成率统计";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
