@@ -35,15 +35,15 @@ namespace Obvilia
             this.txtGuide.TabStop = false;
             this.txtGuide.Text =
                 "第一步  添加任务" + Environment.NewLine +
-                "点击左侧的“新建任务”按钮（或“文件”菜单中的“新建任务”），填写标题、内容、类型、优先级、开始日期和截止日期，保存后任务出现在本周列表中。在列表上方的快速任务栏输入标题后回车，可以直接添加一条任务。" + Environment.NewLine + Environment.NewLine +
+                "点击右侧的“新建任务”按钮（或“文件”菜单中的“新建任务”），填写标题、内容、类型、优先级、开始日期和截止日期，保存后任务出现在周任务列表中。也可以在窗口下方的快速添加任务栏选择类型、输入标题，再点“添加”。" + Environment.NewLine + Environment.NewLine +
                 "第二步  查看任务" + Environment.NewLine +
-                "主窗口的标签页分别列出本周、本月的任务和尚未完成的任务；用“上一周/下一周”或日期选择切换时间，用“工作事务/个人事务”勾选框筛选任务。" + Environment.NewLine + Environment.NewLine +
+                "“周任务”“月任务”“未完成任务”标签页分别列出本周、本月的任务和尚未完成的任务；用“<< 向前”“向后 >>”或日期选择切换时间，用“工作任务”“个人事务”勾选框筛选任务。" + Environment.NewLine + Environment.NewLine +
                 "第三步  处理任务" + Environment.NewLine +
-                "双击任务或点击行中的修改按钮，可以修改任务、改变状态（如“已完成”）、添加子任务或设置提醒时间。到了提醒时间，程序会弹出提醒。" + Environment.NewLine + Environment.NewLine +
+                "双击任务或点击行中的修改按钮，可以修改任务、改变状态（如“已完成”）；点击子任务按钮添加子任务；修改任务时还可以设置提醒时间，到时程序会弹出提醒。" + Environment.NewLine + Environment.NewLine +
                 "第四步  报表与统计" + Environment.NewLine +
-                "“报表”菜单生成周报告、月报告和完成情况统计，报表可以导出为文件或打印。" + Environment.NewLine + Environment.NewLine +
+                "“报表”菜单生成周报表、月报表和任务完成率统计；“文件”菜单中的“导出/打印当前视图”把列表导出为文件或打印。" + Environment.NewLine + Environment.NewLine +
                 "第五步  按自己的习惯设置" + Environment.NewLine +
-                "“工具”菜单中可以设置任务类型、优先级、状态、重复任务、隐私密码和皮肤，并可开启迷你便签和托盘图标。" + Environment.NewLine + Environment.NewLine +
+                "“设置”菜单中的“系统设置”可以设置任务类型、优先级、状态、快捷任务和重复任务；还可以设置启动密码、更换皮肤、显示今日任务便签、最小化到系统托盘。别忘了用“文件”菜单中的“备份”保存您的任务。" + Environment.NewLine + Environment.NewLine +
                 "更多帮助：“帮助”菜单中的“帮助文档”是完整的使用说明，“帮助助手”可以按关键字查找问题。";
             // 
             // btnClose
