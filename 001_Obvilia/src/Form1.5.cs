@@ -744,16 +744,10 @@ namespace Obvilia
 
         private void menuItem13_Click(object sender, EventArgs e)//帮助
         {
-            Process p = new Process();
-            ProcessStartInfo ps = new ProcessStartInfo();
             // The help file name is built from the language code, for example "EN" gives
-            // help-EN.htm. A code with no matching file makes Start throw.
+            // help-EN.htm.
             string navToHelp = (Path.GetFullPath(@"../../help/help-" + _LANGVersion + ".htm"));
-            ps.FileName = navToHelp;
-            p.StartInfo = ps;
-            // Starting a .htm file relies on shell execution, which is the default in .NET
-            // Framework, so the file opens in the application associated with that type.
-            p.Start();//让p执行刚才添加的ps
+            commonLib.visitHypelinkWithDefaultBrowser(navToHelp);
         }
 
         #endregion

@@ -749,15 +749,9 @@ namespace Obvilia
             DataSet xmlDataSet = new DataSet();
             xmlDataSet.ReadXml(@"../../data/sysInfo.xml");
 
-                Process pro=new Process();
-                ProcessStartInfo pi=new ProcessStartInfo();
-                // The help page name depends on the lang value in sysInfo.xml. With the .NET
-                // Framework default of shell execute, the .htm file opens in its associated
-                // program.
+                // The help page name depends on the lang value in sysInfo.xml.
                 string relativePath = System.IO.Path.GetFullPath("../../help/help-" + xmlDataSet.Tables[0].Rows[0]["lang"].ToString() + ".htm");
-                pi.FileName = relativePath;
-                pro.StartInfo=pi;
-                pro.Start();
+                commonLib.visitHypelinkWithDefaultBrowser(relativePath);
                
                xmlDataSet.Dispose();
 
