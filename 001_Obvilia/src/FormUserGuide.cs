@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Obvilia
 {
     /// <summary>
-    /// 入门指南：使用本程序的最初几步。
+    /// 用户指南：使用本程序的最初几步。
     /// </summary>
     public class FormUserGuide : Form
     {
@@ -53,6 +53,7 @@ namespace Obvilia
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(75, 25);
             this.btnClose.Text = "关闭";
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
             // 
             // FormUserGuide
             // 
@@ -67,9 +68,14 @@ namespace Obvilia
             this.Name = "FormUserGuide";
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "入门指南";
+            this.Text = "用户指南";
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
     }
 }
