@@ -11,38 +11,6 @@ namespace Obvilia.Tests
 {
     public class HelpTests
     {
-        /// <summary>
-        /// Runs the action while a timer closes every message box it shows; returns how many it closed.
-        /// </summary>
-        static int CloseMessageBoxes(Action action)
-        {
-            int closed = 0;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 200;
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        closed++;
-                        f.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return closed;
-        }
-
         [Fact]
         public void HelpSearchFindsAShippedEntryAndOpensTheManualAtItsAnchor()
         {
@@ -88,25 +56,52 @@ namespace Obvilia.Tests
         public void RegistrationCodeOfFullLengthIsRefusedAndNotSaved()
         {
             TestEnv.FreshCopy();
+            Form1 form = TestEnv.StartForm1();
             string before = File.ReadAllText("../../data/sysInfo.xml");
-            MsgBoxWithCheckBoxReturn ret = new MsgBoxWithCheckBoxReturn();
-            FormGeg geg = new FormGeg("CHS", "", "", ret);
+            string code = "";
+            while (code.Length < 652)
+                code += "0123456789ABCDEF";
+            int refusals = 0, ticks = 0;
+            bool entered = false;
+            // The menu opens FormGeg modally: the timer enters the code, clicks 注册, closes the
+            // message that follows and then the dialog (after 10 s any window left open).
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                ticks++;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        refusals++;
+                        f.Close();
+                    }
+                    else if (f is FormGeg && !entered)
+                    {
+                        entered = true;
+                        TestEnv.Field<TextBox>(f, "txtRegCode").Text = code.Substring(0, 652);
+                        f.BeginInvoke(new Action(TestEnv.Field<Button>(f, "btnOk").PerformClick));
+                    }
+                    else if (f != form && (f is FormGeg && refusals > 0 || ticks > 50))
+                    {
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
             try
             {
-                string code = "";
-                while (code.Length < 652)
-                    code += "0123456789ABCDEF";
-                TestEnv.Field<TextBox>(geg, "txtRegCode").Text = code.Substring(0, 652);
+                TestEnv.Call(form, "menuItem23_Click", form, EventArgs.Empty);
 
-                int shown = CloseMessageBoxes(() => TestEnv.Call(geg, "btnOk_Click", geg, EventArgs.Empty));
-
-                Assert.Equal(1, shown);
-                Assert.Equal(0, ret.clickedBtn);
+                Assert.True(entered);
+                Assert.Equal(1, refusals);
                 Assert.Equal(before, File.ReadAllText("../../data/sysInfo.xml"));
             }
             finally
             {
-                geg.Dispose();
+                timer.Stop();
+                form.Dispose();
             }
         }
     }
