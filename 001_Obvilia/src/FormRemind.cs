@@ -13,16 +13,16 @@ namespace Obvilia
     /// </summary>
     public class FormRemind : Form
     {
-        private Label lblImportant;
-        private Label lblAlertTime;
         private Label lblToDo;
+        private Label lblAlertTime;
+        private Label lblImportant;
         private ListBox lstMissions;
         private Button btnClose;
 
         public FormRemind(DataTable remindTable)
         {
             InitializeComponent();
-            lblAlertTime.Text = Resources.tipAlertTime + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+            lblAlertTime.Text = Resources.tipAlertTime + "：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             for (int i = 0; i < remindTable.Rows.Count; i++)
             {
                 lstMissions.Items.Add("[" + remindTable.Rows[i]["type"].ToString() + "] " + remindTable.Rows[i]["title"].ToString());
@@ -31,25 +31,25 @@ namespace Obvilia
 
         private void InitializeComponent()
         {
-            this.lblImportant = new Label();
-            this.lblAlertTime = new Label();
             this.lblToDo = new Label();
+            this.lblAlertTime = new Label();
+            this.lblImportant = new Label();
             this.lstMissions = new ListBox();
             this.btnClose = new Button();
             this.SuspendLayout();
 
-            this.lblImportant.AutoSize = true;
-            this.lblImportant.Font = new Font(this.Font, FontStyle.Bold);
-            this.lblImportant.ForeColor = Color.DarkRed;
-            this.lblImportant.Location = new Point(12, 12);
-            this.lblImportant.Text = Resources.tipImportantTipRemind;
+            this.lblToDo.AutoSize = true;
+            this.lblToDo.Font = new Font(this.Font, FontStyle.Bold);
+            this.lblToDo.Location = new Point(12, 12);
+            this.lblToDo.Text = Resources.msgMissionToDo;
 
             this.lblAlertTime.AutoSize = true;
             this.lblAlertTime.Location = new Point(12, 36);
 
-            this.lblToDo.AutoSize = true;
-            this.lblToDo.Location = new Point(12, 60);
-            this.lblToDo.Text = Resources.msgMissionToDo;
+            this.lblImportant.AutoSize = true;
+            this.lblImportant.ForeColor = Color.DarkRed;
+            this.lblImportant.Location = new Point(12, 60);
+            this.lblImportant.Text = Resources.tipImportantTipRemind;
 
             this.lstMissions.Location = new Point(12, 82);
             this.lstMissions.Size = new Size(316, 134);
@@ -63,9 +63,9 @@ namespace Obvilia
             this.AcceptButton = this.btnClose;
             this.CancelButton = this.btnClose;
             this.ClientSize = new Size(340, 263);
-            this.Controls.Add(this.lblImportant);
-            this.Controls.Add(this.lblAlertTime);
             this.Controls.Add(this.lblToDo);
+            this.Controls.Add(this.lblAlertTime);
+            this.Controls.Add(this.lblImportant);
             this.Controls.Add(this.lstMissions);
             this.Controls.Add(this.btnClose);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -83,7 +83,7 @@ namespace Obvilia
         {
             DataSet dsRemind = new DataSet();
             dsRemind.ReadXml("../../data/remind.xml");
-            // Child [1] turns the sound on, child [2] holds the absolute path of the wave file.
+            // Child [1] turns the sound on, child [2] holds the path of the wave file.
             if (Convert.ToBoolean(dsRemind.Tables[0].Rows[0][1].ToString()))
             {
                 // A wave file that was moved or deleted leaves the reminder silent. It is loaded
