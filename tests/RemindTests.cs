@@ -9,12 +9,6 @@ namespace Obvilia.Tests
 {
     public class RemindTests
     {
-        static string Res(string name)
-        {
-            Type resources = typeof(Form1).Assembly.GetType("Obvilia.Properties.Resources");
-            return (string)resources.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
-
         static string WeekFile()
         {
             DateTime sunday = DateTime.Today.AddDays(-Convert.ToDouble(DateTime.Today.DayOfWeek));
@@ -24,7 +18,7 @@ namespace Obvilia.Tests
         static void AddMission(Form1 form, string title, DateTime deadLine, string state, string alertTime)
         {
             string today = DateTime.Today.ToString("yyyy-MM-dd");
-            form.insertNewMission(WeekFile(), title, "", Res("priCommon"), "1", Res("typeOther"), today,
+            form.insertNewMission(WeekFile(), title, "", TestEnv.Resource("priCommon"), "1", TestEnv.Resource("typeOther"), today,
                                   deadLine.ToString("yyyy-MM-dd"), "null", state, "work", alertTime);
         }
 
@@ -85,9 +79,9 @@ namespace Obvilia.Tests
         {
             TestEnv.FreshCopy();
             Form1 form = TestEnv.StartForm1();
-            AddMission(form, "今天交的报告", DateTime.Today, Res("stateUnfinished"), "null");
-            AddMission(form, "今天已做完", DateTime.Today, Res("stateFinished"), "null");
-            AddMission(form, "明天的会议", DateTime.Today.AddDays(1), Res("stateDealing"), "null");
+            AddMission(form, "今天交的报告", DateTime.Today, TestEnv.Resource("stateUnfinished"), "null");
+            AddMission(form, "今天已做完", DateTime.Today, TestEnv.Resource("stateFinished"), "null");
+            AddMission(form, "明天的会议", DateTime.Today.AddDays(1), TestEnv.Resource("stateDealing"), "null");
 
             string[] today = form.getTodayToFinishMissions();
             List<List<string>> shown = CloseReminders(() => TestEnv.Call(form, "checkRemind"));
@@ -107,8 +101,8 @@ namespace Obvilia.Tests
             TestEnv.FreshCopy();
             Form1._WindowSwithingInner = false;
             Form1 form = TestEnv.StartForm1();
-            AddMission(form, "到点提醒", DateTime.Today, Res("stateUnfinished"), DateTime.Now.AddMinutes(-1).ToOADate().ToString());
-            AddMission(form, "一小时后提醒", DateTime.Today, Res("stateUnfinished"), DateTime.Now.AddHours(1).ToOADate().ToString());
+            AddMission(form, "到点提醒", DateTime.Today, TestEnv.Resource("stateUnfinished"), DateTime.Now.AddMinutes(-1).ToOADate().ToString());
+            AddMission(form, "一小时后提醒", DateTime.Today, TestEnv.Resource("stateUnfinished"), DateTime.Now.AddHours(1).ToOADate().ToString());
 
             List<List<string>> first = CloseReminders(() => TestEnv.Call(form, "timerReminder_Tick", null, EventArgs.Empty));
             List<List<string>> second = CloseReminders(() => TestEnv.Call(form, "timerReminder_Tick", null, EventArgs.Empty));
@@ -127,7 +121,7 @@ namespace Obvilia.Tests
         {
             TestEnv.FreshCopy();
             Form1 form = TestEnv.StartForm1();
-            AddMission(form, "便笺里的任务", DateTime.Today, Res("stateUnfinished"), "null");
+            AddMission(form, "便笺里的任务", DateTime.Today, TestEnv.Resource("stateUnfinished"), "null");
 
             EnableNotes(form);
             FormNotes notes = form._FormNotes;
@@ -158,7 +152,7 @@ namespace Obvilia.Tests
             TestEnv.FreshCopy();
             Form1._WindowSwithingInner = false;
             Form1 form = TestEnv.StartForm1();
-            AddMission(form, "又出现的任务", DateTime.Today, Res("stateUnfinished"), "null");
+            AddMission(form, "又出现的任务", DateTime.Today, TestEnv.Resource("stateUnfinished"), "null");
             EnableNotes(form);
             form._FormNotes.Close();
 
