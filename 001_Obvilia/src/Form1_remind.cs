@@ -81,6 +81,7 @@ namespace Obvilia
                 {
                     _FormNotes = new FormNotes(this);
                     _FormNotes.Show();
+                    setMiniNotesItemSelection(true);
                     _FormNotesLastShownTime = DateTime.Now;
                 }
             }
