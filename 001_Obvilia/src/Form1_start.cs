@@ -59,7 +59,7 @@ namespace Obvilia
 
         /// <summary>
         /// Once the window is up, the tray, auto-start and mini notes choices of config.xml
-        /// (children 2, 3 and 6) are shown in the menus and take effect.
+        /// (children 2, 3, 6 and 12) are shown in the menus and take effect.
         /// </summary>
         private void Form1_Shown(object sender, EventArgs e)
         {
@@ -75,7 +75,9 @@ namespace Obvilia
             menuItem71.Checked = autoRun;
             menuItem9.Checked = autoRun;
             toolStripMenuAutoRun.Checked = autoRun;
-            if (Convert.ToBoolean(rootNode.ChildNodes[6].InnerText))
+            // With "hide when empty" on, the notes stay closed while nothing is due today.
+            if (Convert.ToBoolean(rootNode.ChildNodes[6].InnerText)
+                && !(Convert.ToBoolean(rootNode.ChildNodes[12].InnerText) && getTodayToFinishMissions().Length == 0))
             {
                 _FormNotes = new FormNotes(this);
                 _FormNotes.Show();
