@@ -200,6 +200,7 @@ namespace Obvilia
             btnCurrMission.Text = Properties.Resources.btnCurrWeekMission;
             dGridWeekChanged = false;
             tabConCheckMission.SelectedTab = tabPageWeek;
+            initQuickAddMission();
         }
 
         /// <summary>
@@ -240,6 +241,10 @@ namespace Obvilia
                 if (_missionColumns[i] == "deadLine")
                 {
                     column = new DataGridTimePickerColumn();
+                }
+                else if (i == 5 || i == 8 || i == 10 || i == 11 || i == 12)
+                {
+                    column = createMissionEditColumn(grid, i);
                 }
                 else
                 {

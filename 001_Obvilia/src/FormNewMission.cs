@@ -103,7 +103,7 @@ namespace Obvilia
                 // before SelectedValue is set below.
                 checkBoxSubMission.Checked = true;
                 checkBoxSubMission.Enabled = false;
-                cbxMainMission.SelectedValue = Convert.ToInt32(drMainMission["id"].ToString()); 
+                cbxMainMission.SelectedValue = drMainMission["id"].ToString();
                 cbxMainMission.Enabled = false;
                 String mainMissionType = drMainMission["types"].ToString();
                 // These buttons were just built by initMissionType and initMissionPri, so those
