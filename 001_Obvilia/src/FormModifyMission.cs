@@ -1194,7 +1194,7 @@ namespace Obvilia
         {
             // Views stop reacting to data source changes while the files are rewritten. The three
             // flags mark the grids for reload. Reacting is switched back on at the end of a
-            // completed save.
+            // completed save, and by btnUpdateOk_Click after a refused one.
             this._mainForm._catchDataSourceChangeInView = false;
             this._mainForm.dGridHangChanged = true;
             this._mainForm.dGridMonthChanged = true;
@@ -1512,6 +1512,8 @@ namespace Obvilia
             // The dialog closes only when the save returned true.
             if (this.updateModifyMission())
                 this.Close();
+            else
+                this._mainForm._catchDataSourceChangeInView = true;
         }
         /// <summary>
         /// 删除循环任务
