@@ -202,6 +202,7 @@ namespace Obvilia
             btnCurrMission.Text = Properties.Resources.btnCurrWeekMission;
             dGridWeekChanged = false;
             tabConCheckMission.SelectedTab = tabPageWeek;
+            initQuickAddMission();
         }
 
         /// <summary>
@@ -250,6 +251,10 @@ namespace Obvilia
                     grid.MouseDown += new MouseEventHandler(tip.HandleMouseDown);
                     grid.MouseUp += new MouseEventHandler(tip.HandleMouseUp);
                     column = tip;
+                }
+                else if (i == 5 || i == 8 || i == 10 || i == 11 || i == 12)
+                {
+                    column = createMissionEditColumn(grid, i);
                 }
                 else
                 {
