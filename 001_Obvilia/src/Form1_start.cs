@@ -304,6 +304,7 @@ namespace Obvilia
                 return;
             }
             DataTable readDataTable = readDataSet.Tables[0];
+            ImgDataGrid grid = unbindGrid(namesDataTable);
             for (int i = 0; i < readDataTable.Rows.Count; i++)
             {
                 DataRow mission = readDataTable.Rows[i];
@@ -317,6 +318,32 @@ namespace Obvilia
             }
             readDataSet.Dispose();
             namesDataTable.AcceptChanges();
+            rebindGrid(grid, namesDataTable);
+        }
+
+        /// <summary>
+        /// Mono's DataGrid stops taking edits once rows are added to the list it shows, so a grid
+        /// lets go of its table while rows are added (rebindGrid shows them again).
+        /// </summary>
+        private ImgDataGrid unbindGrid(DataTable namesDataTable)
+        {
+            foreach (ImgDataGrid grid in new ImgDataGrid[] { dGrid, dGridMonth, dGridHang, dGridSearchResult })
+            {
+                if (grid.DataSource is DataView && ((DataView)grid.DataSource).Table == namesDataTable)
+                {
+                    grid.DataSource = null;
+                    return grid;
+                }
+            }
+            return null;
+        }
+
+        private static void rebindGrid(ImgDataGrid grid, DataTable namesDataTable)
+        {
+            if (grid != null)
+            {
+                grid.DataSource = namesDataTable.DefaultView;
+            }
         }
 
         /// <summary>

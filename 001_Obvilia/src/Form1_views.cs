@@ -36,7 +36,9 @@ namespace Obvilia
                         _catchDataSourceChangeInView = false;
                         DataTable dataTable = new DataTable("NamesMultiFileTable");
                         loadMultiFileDataGrid(dGridHang, dataTable);
+                        ImgDataGrid grid = unbindGrid(dataTable);
                         loadHangMissionData(dataTable);
+                        rebindGrid(grid, dataTable);
                         sortInterface("multiSort", cbxSortMode.SelectedIndex, dataTable);
                         _catchDataSourceChangeInView = true;
                         dGridHangChanged = false;
@@ -250,6 +252,7 @@ namespace Obvilia
             else
             {
                 List<object[]> sons = table.ExtendedProperties[key] as List<object[]>;
+                ImgDataGrid grid = unbindGrid(table);
                 if (sons != null)
                 {
                     foreach (object[] son in sons)
@@ -257,6 +260,7 @@ namespace Obvilia
                         table.Rows.Add(son);
                     }
                 }
+                rebindGrid(grid, table);
                 table.ExtendedProperties.Remove(key);
                 parent["expandable"] = "fatherUnexpandable";
                 sortInterface(multi ? "multiSort" : "singleSort", cbxSortMode.SelectedIndex, table);

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -61,7 +62,16 @@ namespace ImgDataGridControl
             }
             if (rows > 0)
             {
-                top = GetCellBounds(rows - 1, 0).Bottom + 1;
+                try
+                {
+                    top = GetCellBounds(rows - 1, 0).Bottom + 1;
+                }
+                catch (IndexOutOfRangeException)
+                {
+                    // The list was reloaded and the grid still holds its old rows; it paints
+                    // again once they are built.
+                    return;
+                }
             }
             else if (ColumnHeadersVisible)
             {
