@@ -198,6 +198,13 @@ namespace Obvilia.Tests
             Assert.Equal("每日站会", Column("quickMissions.xml", "title")[before]);
             Assert.StartsWith(Form1._aloneQuickMissionID + "/", sources[before]);
             Assert.Equal("work", Column("quickMissions.xml", "privacy")[before]);
+            bool listed = false;
+            foreach (ListViewItem item in TestEnv.Field<ListView>(this.main, "listViewFreqMission").Items)
+            {
+                listed |= item.SubItems[1].Text == sources[before];
+            }
+
+            Assert.True(listed);
         }
 
         [Fact]

@@ -61,6 +61,7 @@ namespace Obvilia
                 restoreDefault();
                 _priChangedInList = true;
                 _typeChangedInList = true;
+                reloadFreqMissions();
                 MessageBox.Show(Obvilia.Properties.Resources.mbxRestoreSettingSucc);
             }
             _WindowSwitchingInnner = false;

@@ -10,5 +10,14 @@ namespace Obvilia
         public bool _typeChangedInList = false;
         private bool _priChangedInQuickBar = false;
         private bool _typeChangedInQuickBar = false;
+
+        /// <summary>
+        /// Shows in the frequent-missions list the quick missions the settings window has saved.
+        /// </summary>
+        public void reloadFreqMissions()
+        {
+            this.listViewFreqMission.Items.Clear();
+            this.loadFreqMissions();
+        }
     }
 }

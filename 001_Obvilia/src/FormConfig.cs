@@ -2646,6 +2646,7 @@ using AxSHDocVw;
 
             xml.AppendChild(rootEle);
             xml.Save(@"../../data/quickMissions.xml");
+            this._mainForm.reloadFreqMissions();
 
             // Save Repeat Missions.
 
