@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -50,12 +49,6 @@ namespace Obvilia.Tests
             return message;
         }
 
-        static string Resource(string key)
-        {
-            Type resources = typeof(Form1).Assembly.GetType("Obvilia.Properties.Resources");
-            return (string)resources.GetProperty(key, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
-
         [Theory]
         [InlineData("ExportAllToolStripMenuItem_Click", "%", "Obvilia config files and assignments files patch by Bluefield Labs", "mbxSuccExportAll")]
         [InlineData("ExportDataToolStripMenuItem_Click", "$", "Obvilia assignment files patch by Bluefield Labs", "mbxSuccExportData")]
@@ -64,64 +57,71 @@ namespace Obvilia.Tests
         {
             string root = TestEnv.FreshCopy();
             Form1 form = TestEnv.StartForm1();
-            string backup = Path.Combine(root, "backup.cadr");
-
-            string message = AnswerDialogs(backup, () => TestEnv.Call(form, handler, form, EventArgs.Empty));
-            Assert.Equal(Resource(succKey), message);
-
-            // Expected: the settings files are every file in data/ but sysInfo.xml (install and registration),
-            // as many as the import takes (_configFileCount - 1); the data files are all of data/assignments/.
-            int configCount = TestEnv.Field<int>(form, "_configFileCount") - 1;
-            string[] config = Directory.GetFiles(Path.Combine(root, "data")).Select(Path.GetFileName).Where(n => n != "sysInfo.xml").ToArray();
-            Assert.Equal(configCount, config.Length);
-            string[] data = Directory.GetFiles(Path.Combine(root, "data", "assignments")).Select(Path.GetFileName).ToArray();
-            Assert.NotEmpty(data);
-            if (identifier == "$")
+            try
             {
-                config = new string[0];
-            }
-            if (identifier == "#")
-            {
-                data = new string[0];
-            }
+                string backup = Path.Combine(root, "backup.cadr");
 
-            // Read as ImportAllToolStripMenuItem_Click does: kind byte, signature, head, then each entry.
-            string blockID = TestEnv.Field<string>(form, "_blockID");
-            int blockSize = TestEnv.Field<int>(form, "_blockSize");
-            List<string> configRead = new List<string>();
-            List<string> dataRead = new List<string>();
-            using (FileStream fs = File.Open(backup, FileMode.Open))
-            {
-                byte[] byteData = new byte[1];
-                fs.Read(byteData, 0, 1);
-                Assert.Equal(identifier, Encoding.Default.GetString(byteData));
-                byteData = new byte[resrCodeStr.Length];
-                fs.Read(byteData, 0, resrCodeStr.Length);
-                Assert.Equal(resrCodeStr, Encoding.Default.GetString(byteData));
+                string message = AnswerDialogs(backup, () => TestEnv.Call(form, handler, form, EventArgs.Empty));
+                Assert.Equal(TestEnv.Resource(succKey), message);
 
-                byte[] tmpContentBuffer = new byte[blockSize];
-                long[] offsets = null;
-                Assert.Null(AnswerDialogs(null, () => offsets = (long[])TestEnv.Call(form, "readFileHead", fs, tmpContentBuffer)));
-                Assert.Equal(config.Length + data.Length + 1, offsets.Length);
-                Assert.Equal(fs.Length, offsets[offsets.Length - 1]);
-                fs.Position = offsets[0];
-                for (int i = 0; i < offsets.Length - 1; i++)
+                // Expected: the settings files are every file in data/ but sysInfo.xml (install and registration),
+                // as many as the import takes (_configFileCount - 1); the data files are all of data/assignments/.
+                int configCount = TestEnv.Field<int>(form, "_configFileCount") - 1;
+                string[] config = Directory.GetFiles(Path.Combine(root, "data")).Select(Path.GetFileName).Where(n => n != "sysInfo.xml").ToArray();
+                Assert.Equal(configCount, config.Length);
+                string[] data = Directory.GetFiles(Path.Combine(root, "data", "assignments")).Select(Path.GetFileName).ToArray();
+                Assert.NotEmpty(data);
+                if (identifier == "$")
                 {
-                    int strLength = fs.Read(tmpContentBuffer, 0, blockSize);
-                    string tmpStr = Encoding.Default.GetString(tmpContentBuffer);
-                    tmpStr = tmpStr.Substring(blockID.Length, tmpStr.Length - blockID.Length);
-                    string fileName = tmpStr.Substring(0, tmpStr.IndexOf(blockID));
-                    fs.Position = fs.Position - strLength + blockID.Length + tmpStr.IndexOf(blockID) + blockID.Length;
-
-                    bool isConfig = identifier == "#" || (identifier == "%" && i < configCount);
-                    byte[] content = new byte[offsets[i + 1] - fs.Position];
-                    fs.Read(content, 0, content.Length);
-                    Assert.Equal(File.ReadAllBytes(Path.Combine(root, isConfig ? "data" : "data/assignments", fileName)), content);
-                    (isConfig ? configRead : dataRead).Add(fileName);
+                    config = new string[0];
                 }
+                if (identifier == "#")
+                {
+                    data = new string[0];
+                }
+
+                // Read as ImportAllToolStripMenuItem_Click does: kind byte, signature, head, then each entry.
+                string blockID = TestEnv.Field<string>(form, "_blockID");
+                int blockSize = TestEnv.Field<int>(form, "_blockSize");
+                List<string> configRead = new List<string>();
+                List<string> dataRead = new List<string>();
+                using (FileStream fs = File.Open(backup, FileMode.Open))
+                {
+                    byte[] byteData = new byte[1];
+                    fs.Read(byteData, 0, 1);
+                    Assert.Equal(identifier, Encoding.Default.GetString(byteData));
+                    byteData = new byte[resrCodeStr.Length];
+                    fs.Read(byteData, 0, resrCodeStr.Length);
+                    Assert.Equal(resrCodeStr, Encoding.Default.GetString(byteData));
+
+                    byte[] tmpContentBuffer = new byte[blockSize];
+                    long[] offsets = null;
+                    Assert.Null(AnswerDialogs(null, () => offsets = (long[])TestEnv.Call(form, "readFileHead", fs, tmpContentBuffer)));
+                    Assert.Equal(config.Length + data.Length + 1, offsets.Length);
+                    Assert.Equal(fs.Length, offsets[offsets.Length - 1]);
+                    fs.Position = offsets[0];
+                    for (int i = 0; i < offsets.Length - 1; i++)
+                    {
+                        int strLength = fs.Read(tmpContentBuffer, 0, blockSize);
+                        string tmpStr = Encoding.Default.GetString(tmpContentBuffer);
+                        tmpStr = tmpStr.Substring(blockID.Length, tmpStr.Length - blockID.Length);
+                        string fileName = tmpStr.Substring(0, tmpStr.IndexOf(blockID));
+                        fs.Position = fs.Position - strLength + blockID.Length + tmpStr.IndexOf(blockID) + blockID.Length;
+
+                        bool isConfig = identifier == "#" || (identifier == "%" && i < configCount);
+                        byte[] content = new byte[offsets[i + 1] - fs.Position];
+                        fs.Read(content, 0, content.Length);
+                        Assert.Equal(File.ReadAllBytes(Path.Combine(root, isConfig ? "data" : "data/assignments", fileName)), content);
+                        (isConfig ? configRead : dataRead).Add(fileName);
+                    }
+                }
+                Assert.Equal(config.OrderBy(n => n), configRead.OrderBy(n => n));
+                Assert.Equal(data.OrderBy(n => n), dataRead.OrderBy(n => n));
             }
-            Assert.Equal(config.OrderBy(n => n), configRead.OrderBy(n => n));
-            Assert.Equal(data.OrderBy(n => n), dataRead.OrderBy(n => n));
+            finally
+            {
+                form.Dispose();
+            }
         }
 
         [Fact]
@@ -129,11 +129,18 @@ namespace Obvilia.Tests
         {
             string root = TestEnv.FreshCopy();
             Form1 form = TestEnv.StartForm1();
-            File.Delete(Path.Combine(root, "data", "remind.xml"));
+            try
+            {
+                File.Delete(Path.Combine(root, "data", "remind.xml"));
 
-            string message = AnswerDialogs(Path.Combine(root, "backup.cadr"),
-                () => TestEnv.Call(form, "ExportConfigToolStripMenuItem_Click", form, EventArgs.Empty));
-            Assert.Equal(Resource("mbxFailExportConfig"), message);
+                string message = AnswerDialogs(Path.Combine(root, "backup.cadr"),
+                    () => TestEnv.Call(form, "ExportConfigToolStripMenuItem_Click", form, EventArgs.Empty));
+                Assert.Equal(TestEnv.Resource("mbxFailExportConfig"), message);
+            }
+            finally
+            {
+                form.Dispose();
+            }
         }
     }
 }
