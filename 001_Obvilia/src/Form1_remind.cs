@@ -104,7 +104,14 @@ namespace Obvilia
             XmlNode root = xmlDoc.GetElementsByTagName("Obvilia_config")[0];
             root.ChildNodes[6].ReplaceChild(xmlDoc.CreateTextNode(enable.ToString()), root.ChildNodes[6].FirstChild);
             xmlDoc.Save("../../data/config.xml");
+            showMiniNotes(enable);
+        }
 
+        /// <summary>
+        /// Ticks the two menu items and opens or closes the mini notes as the setting says.
+        /// </summary>
+        internal void showMiniNotes(bool enable)
+        {
             setMiniNotesItemSelection(enable);
             if (enable)
             {

@@ -2755,6 +2755,7 @@ using AxSHDocVw;
             xnf1.ChildNodes[6].ReplaceChild(xt1, fChild1.FirstChild);
 
             xmlDoc3.Save(@"../../data/config.xml");
+            this._mainForm.showMiniNotes(this.cbxEnableSmartNotes.Checked);
 
             Form1.initStateAndType();
             Form1.initConfigs();
