@@ -59,7 +59,7 @@ namespace Obvilia
 
         /// <summary>
         /// Once the window is up, the tray, auto-start and mini notes choices of config.xml
-        /// (children 2, 3 and 6) are shown in the menus and take effect.
+        /// (children 2, 3, 6 and 12) are shown in the menus and take effect.
         /// </summary>
         private void Form1_Shown(object sender, EventArgs e)
         {
@@ -75,7 +75,9 @@ namespace Obvilia
             menuItem71.Checked = autoRun;
             menuItem9.Checked = autoRun;
             toolStripMenuAutoRun.Checked = autoRun;
-            if (Convert.ToBoolean(rootNode.ChildNodes[6].InnerText))
+            // With "hide when empty" on, the notes stay closed while nothing is due today.
+            if (Convert.ToBoolean(rootNode.ChildNodes[6].InnerText)
+                && !(Convert.ToBoolean(rootNode.ChildNodes[12].InnerText) && getTodayToFinishMissions().Length == 0))
             {
                 _FormNotes = new FormNotes(this);
                 _FormNotes.Show();
@@ -200,6 +202,7 @@ namespace Obvilia
             btnCurrMission.Text = Properties.Resources.btnCurrWeekMission;
             dGridWeekChanged = false;
             tabConCheckMission.SelectedTab = tabPageWeek;
+            initQuickAddMission();
         }
 
         /// <summary>
@@ -249,6 +252,10 @@ namespace Obvilia
                     grid.MouseUp += new MouseEventHandler(tip.HandleMouseUp);
                     column = tip;
                 }
+                else if (i == 5 || i == 8 || i == 10 || i == 11 || i == 12)
+                {
+                    column = createMissionEditColumn(grid, i);
+                }
                 else
                 {
                     column = new DataGridTextBoxColumn();
@@ -297,6 +304,7 @@ namespace Obvilia
                 return;
             }
             DataTable readDataTable = readDataSet.Tables[0];
+            ImgDataGrid grid = unbindGrid(namesDataTable);
             for (int i = 0; i < readDataTable.Rows.Count; i++)
             {
                 DataRow mission = readDataTable.Rows[i];
@@ -310,6 +318,32 @@ namespace Obvilia
             }
             readDataSet.Dispose();
             namesDataTable.AcceptChanges();
+            rebindGrid(grid, namesDataTable);
+        }
+
+        /// <summary>
+        /// Mono's DataGrid stops taking edits once rows are added to the list it shows, so a grid
+        /// lets go of its table while rows are added (rebindGrid shows them again).
+        /// </summary>
+        private ImgDataGrid unbindGrid(DataTable namesDataTable)
+        {
+            foreach (ImgDataGrid grid in new ImgDataGrid[] { dGrid, dGridMonth, dGridHang, dGridSearchResult })
+            {
+                if (grid.DataSource is DataView && ((DataView)grid.DataSource).Table == namesDataTable)
+                {
+                    grid.DataSource = null;
+                    return grid;
+                }
+            }
+            return null;
+        }
+
+        private static void rebindGrid(ImgDataGrid grid, DataTable namesDataTable)
+        {
+            if (grid != null)
+            {
+                grid.DataSource = namesDataTable.DefaultView;
+            }
         }
 
         /// <summary>

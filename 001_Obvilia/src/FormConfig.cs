@@ -2646,6 +2646,7 @@ using AxSHDocVw;
 
             xml.AppendChild(rootEle);
             xml.Save(@"../../data/quickMissions.xml");
+            this._mainForm.reloadFreqMissions();
 
             // Save Repeat Missions.
 
@@ -2754,6 +2755,7 @@ using AxSHDocVw;
             xnf1.ChildNodes[6].ReplaceChild(xt1, fChild1.FirstChild);
 
             xmlDoc3.Save(@"../../data/config.xml");
+            this._mainForm.showMiniNotes(this.cbxEnableSmartNotes.Checked);
 
             Form1.initStateAndType();
             Form1.initConfigs();
