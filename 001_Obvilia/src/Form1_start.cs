@@ -375,9 +375,10 @@ namespace Obvilia
         /// <summary>
         /// Reorders the table's rows in place, each parent followed by its children (matched by id,
         /// and by fileName too in "multiSort", where ids repeat across weekly files). Index 1 to 4
-        /// (cbxSortMode) puts deadline, priority, state or type first; any other index, -10 and -1
-        /// included, keeps the default order of defaultSortSettings.xml alone. defaultSortSettings2.xml
-        /// decides whether urgent missions come first and finished or cancelled ones last.
+        /// (cbxSortMode) puts deadline, priority, state or type first; -10, the reports' order,
+        /// groups by type first; any other index keeps the default order of defaultSortSettings.xml.
+        /// defaultSortSettings2.xml decides whether urgent missions come first and finished or
+        /// cancelled ones last.
         /// </summary>
         public static void sortInterface(string sortMode, int index, DataTable dt)
         {
@@ -408,6 +409,11 @@ namespace Obvilia
             if (closedToEnd)
             {
                 keys.Insert(0, "closed");
+            }
+            if (index == -10)
+            {
+                keys.Remove("types");
+                keys.Insert(0, "types");
             }
 
             bool multi = sortMode == "multiSort" && dt.Columns.Contains("fileName");

@@ -1916,9 +1916,8 @@ namespace Obvilia
                     MessageBoxButtons _OKCancel = MessageBoxButtons.YesNo;
                     if (MessageBox.Show(Properties.Resources.mbxExportSucc1 + Path.GetFullPath(fImportFileDialog.FileName).ToString() + Properties.Resources.mbxExportSucc2, "", _OKCancel) == DialogResult.Yes)
                     {
-                        // Process.Start on the file path opens it with the program registered for
-                        // its extension.
-                        System.Diagnostics.Process.Start(Path.GetFullPath(fImportFileDialog.FileName));
+                        // The file opens with the program the desktop has for its extension.
+                        commonLib.visitHypelinkWithDefaultBrowser(Path.GetFullPath(fImportFileDialog.FileName));
                     }
                 }
             }
