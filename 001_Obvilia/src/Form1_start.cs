@@ -541,6 +541,7 @@ namespace Obvilia
                 startDate.Width = 80;
                 startDate.ReadOnly = true;
                 startDate.NullText = "";
+                ts.GridColumnStyles["title"].Width -= startDate.Width;
                 ts.GridColumnStyles.Add(startDate);
                 ts.ReadOnly = true;
                 dGridSearchResult.TableStyles.Add(ts);

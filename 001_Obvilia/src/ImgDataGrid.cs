@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace ImgDataGridControl
 {
     /// <summary>
-    /// A DataGrid for skins: the space below its rows shows fsBackGroundImage, and the caption,
-    /// column headers and rows take the heights given in pixels; fsBottomHeight is the strip kept
-    /// free at the bottom.
+    /// A DataGrid for skins: the space below its rows shows fsBackGroundImage. The rows take
+    /// fsRowHeight pixels; above an empty list the caption and header strips (fsCaptionHeight,
+    /// fsHeadHeight) stay clear of the image, as does fsBottomHeight at the bottom.
     /// </summary>
     public class ImgDataGrid : DataGrid
     {
@@ -32,13 +32,13 @@ namespace ImgDataGridControl
         public int fsCaptionHeight
         {
             get { return _captionHeight; }
-            set { _captionHeight = value; CaptionVisible = value > 0; }
+            set { _captionHeight = value; Invalidate(); }
         }
 
         public int fsHeadHeight
         {
             get { return _headHeight; }
-            set { _headHeight = value; ColumnHeadersVisible = value > 0; }
+            set { _headHeight = value; Invalidate(); }
         }
 
         public int fsRowHeight
@@ -73,9 +73,9 @@ namespace ImgDataGridControl
                     return;
                 }
             }
-            else if (ColumnHeadersVisible)
+            else
             {
-                top = (CaptionVisible ? _captionHeight : 0) + _headHeight;
+                top = _captionHeight + _headHeight;
             }
             Rectangle empty = new Rectangle(0, top, ClientSize.Width, ClientSize.Height - top - _bottomHeight);
             if (empty.Height > 0)
