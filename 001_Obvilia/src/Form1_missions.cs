@@ -15,7 +15,7 @@ namespace Obvilia
             _WindowSwitchingInnner = true;
             new FormNewMission(this, false, null, false).ShowDialog();
             _WindowSwitchingInnner = false;
-            loadFreqMissions();
+            reloadFreqMissions();
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace Obvilia
             new FormModifyMission(this, tabConCheckMission.SelectedIndex, currDisplayMission, currDealId).ShowDialog();
             _WindowSwitchingInnner = false;
             currDisplayMission = displayedWeek;
-            loadFreqMissions();
+            reloadFreqMissions();
         }
 
         private void HandleCellButtonSubMissionClick(DataGrid sender, DataGridCellButtonClickEventArgs e)
@@ -122,7 +122,7 @@ namespace Obvilia
                 {
                     currDisplayMission = displayedWeek;
                 }
-                loadFreqMissions();
+                reloadFreqMissions();
             }
             _WindowSwitchingInnner = false;
         }
