@@ -241,9 +241,8 @@ namespace Obvilia.Tests
                 WithMessageBoxesClosed(() => fe = new FormExport("weekReport"), null);
                 Assert.Contains(TestEnv.Resource("testTitleMain"), Preview(fe));
 
-                // The user opens the drop-down (Mono raises no CloseUp), picks a day of last week and reloads.
+                // The user picks a day of last week (Mono's picker raises ValueChanged only) and reloads.
                 DateTimePicker picker = TestEnv.Field<DateTimePicker>(fe, "dTime");
-                TestEnv.Call(picker, "OnDropDown", EventArgs.Empty);
                 picker.Value = Convert.ToDateTime(Sunday(-1)).AddDays(3);
                 TestEnv.Call(fe, "btnReload_Click", fe, EventArgs.Empty);
 

@@ -53,10 +53,8 @@ namespace Obvilia.Tests
             TestEnv.Call(form, "btnLastMission_Click", form, EventArgs.Empty);
             Assert.Empty(Shown(form, "dGrid", "title"));
 
-            // A picked date shows its week.
-            DateTimePicker picker = TestEnv.Field<DateTimePicker>(form, "dTimeSelected");
-            picker.Value = Convert.ToDateTime(Sunday(5)).AddDays(3);
-            TestEnv.Call(form, "dTimeSelected_CloseUp", picker, EventArgs.Empty);
+            // A picked date shows its week (Mono's picker raises ValueChanged only).
+            TestEnv.Field<DateTimePicker>(form, "dTimeSelected").Value = Convert.ToDateTime(Sunday(5)).AddDays(3);
             Assert.Equal(new[] { "五周后的任务" }, Shown(form, "dGrid", "title"));
 
             // On the month tab the same buttons move by months.

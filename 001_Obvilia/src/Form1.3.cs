@@ -732,6 +732,7 @@ namespace Obvilia
             this.toolTipAll.SetToolTip(this.dTimeSelected, resources.GetString("dTimeSelected.ToolTip1"));
             this.dTimeSelected.DropDown += new System.EventHandler(this.dTimePicker_DropDown);
             this.dTimeSelected.CloseUp += new System.EventHandler(this.dTimeSelected_CloseUp);
+            this.dTimeSelected.ValueChanged += new System.EventHandler(this.dTimeSelected_CloseUp);
             // label8
             resources.ApplyResources(this.label8, "label8");
             this.label8.Name = "label8";

@@ -193,6 +193,7 @@ namespace Obvilia
             }
             _catchDataSourceChangeInView = false;
             sortInterface(tab == 0 ? "singleSort" : "multiSort", cbxSortMode.SelectedIndex, ((DataView)grids[tab].DataSource).Table);
+            grids[tab].Refresh();
             _catchDataSourceChangeInView = true;
         }
 

@@ -2099,9 +2099,8 @@ namespace Obvilia
         bool _reportDataSourceChanged;
         private void dTime_CloseUp(object sender, EventArgs e)
         {
-            // Only the drop-down sets this, on CloseUp and also on DropDown (Mono raises no
-            // CloseUp). A date typed without opening the drop-down does not reload the data;
-            // reload then only re-sorts the current table.
+            // Set on CloseUp and whenever the date changes (Mono raises no CloseUp), so the
+            // next reload reads the chosen date's data; otherwise reload only re-sorts.
             _reportDataSourceChanged = true;
         }
         #endregion
@@ -2713,7 +2712,7 @@ namespace Obvilia
             this.dTime.Name = "dTime";
             this.toolTip1.SetToolTip(this.dTime, resources.GetString("dTime.ToolTip"));
             this.dTime.CloseUp += new System.EventHandler(this.dTime_CloseUp);
-            this.dTime.DropDown += new System.EventHandler(this.dTime_CloseUp);
+            this.dTime.ValueChanged += new System.EventHandler(this.dTime_CloseUp);
             // 
             // saveFileDialog1
             // 
