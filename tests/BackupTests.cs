@@ -125,6 +125,44 @@ namespace Obvilia.Tests
         }
 
         [Fact]
+        public void HeadLongerThanOneBlockIsReadWhole()
+        {
+            string root = TestEnv.FreshCopy();
+            Form1 form = TestEnv.StartForm1();
+            try
+            {
+                string assignments = Path.Combine(root, "data", "assignments");
+                for (int i = 0; i < 200; i++)
+                {
+                    File.WriteAllText(Path.Combine(assignments, new DateTime(2000, 1, 2).AddDays(7 * i).ToString("yyyy-MM-dd") + ".xml"), "<Obvilia_missions />");
+                }
+                string backup = Path.Combine(root, "backup.cadr");
+                AnswerDialogs(backup, () => TestEnv.Call(form, "ExportDataToolStripMenuItem_Click", form, EventArgs.Empty));
+
+                string blockID = TestEnv.Field<string>(form, "_blockID");
+                using (FileStream fs = File.Open(backup, FileMode.Open))
+                {
+                    fs.Position = 1 + "Obvilia assignment files patch by Bluefield Labs".Length;
+                    long[] offsets = null;
+                    Assert.Null(AnswerDialogs(null, () => offsets = (long[])TestEnv.Call(form, "readFileHead", fs, new byte[TestEnv.Field<int>(form, "_blockSize")])));
+                    Assert.Equal(Directory.GetFiles(assignments).Length + 1, offsets.Length);
+                    Assert.Equal(fs.Length, offsets[offsets.Length - 1]);
+                    byte[] lead = new byte[blockID.Length];
+                    for (int i = 0; i < offsets.Length - 1; i++)
+                    {
+                        fs.Position = offsets[i];
+                        fs.Read(lead, 0, lead.Length);
+                        Assert.Equal(blockID, Encoding.Default.GetString(lead));
+                    }
+                }
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void ExportWithASettingsFileMissingReportsFailure()
         {
             string root = TestEnv.FreshCopy();

@@ -709,17 +709,17 @@ namespace Obvilia
             string headBytesStr;
             string tmpStr = Encoding.Default.GetString(tmpContentBuffer);
             headBytesStr = tmpStr;
-            // Blocks are read until one contains blockID. Reaching end of file without finding it
-            // means the format is bad.
+            // Blocks are read until the head read so far contains blockID. Reaching end of file
+            // without finding it means the format is bad.
             while (length != 0)
             {
-                if (tmpStr.Contains(_blockID))
+                if (headBytesStr.Contains(_blockID))
                 {
                     break;
                 }
-                headBytesStr = headBytesStr + tmpStr;
                 length = fs.Read(tmpContentBuffer, 0, _blockSize);
                 tmpStr = Encoding.Default.GetString(tmpContentBuffer);
+                headBytesStr = headBytesStr + tmpStr;
             }
             if (length == 0)
             {
@@ -728,7 +728,7 @@ namespace Obvilia
                 _WindowSwitchingInnner = false;
                 return null;
             }
-            headBytesStr = headBytesStr.Substring(0, tmpStr.IndexOf(_blockID));
+            headBytesStr = headBytesStr.Substring(0, headBytesStr.IndexOf(_blockID));
             int headOffset = headBytesStr.Length;
             // The head must start with "#@".
             if (headBytesStr.Substring(0, 2) != "#@")
