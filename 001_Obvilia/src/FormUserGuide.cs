@@ -35,11 +35,11 @@ namespace Obvilia
             this.txtGuide.TabStop = false;
             this.txtGuide.Text =
                 "第一步  添加任务" + Environment.NewLine +
-                "点击右侧的“新建任务”按钮（或“文件”菜单中的“新建任务”），填写标题、内容、类型、优先级、开始日期和截止日期，保存后任务出现在周任务列表中。也可以在窗口下方的快速添加任务栏选择类型、输入标题，再点“添加”。" + Environment.NewLine + Environment.NewLine +
+                "点击右侧的“新建任务”按钮（或“文件”菜单中的“新建任务”），填写标题、内容、类型、优先级和截止日期，保存后任务出现在周任务列表中。也可以在窗口下方的快速添加任务栏选择类型、输入标题，再点“添加”。" + Environment.NewLine + Environment.NewLine +
                 "第二步  查看任务" + Environment.NewLine +
                 "“周任务”“月任务”“未完成任务”标签页分别列出本周、本月的任务和尚未完成的任务；用“<< 向前”“向后 >>”或日期选择切换时间，用“工作任务”“个人事务”勾选框筛选任务。" + Environment.NewLine + Environment.NewLine +
                 "第三步  处理任务" + Environment.NewLine +
-                "双击任务或点击行中的修改按钮，可以修改任务、改变状态（如“已完成”）；点击子任务按钮添加子任务；修改任务时还可以设置提醒时间，到时程序会弹出提醒。" + Environment.NewLine + Environment.NewLine +
+                "点击行中的修改按钮，可以修改任务、改变状态（如“已完成”）；点击子任务按钮添加子任务；修改任务时还可以设置提醒时间，到时程序会弹出提醒。" + Environment.NewLine + Environment.NewLine +
                 "第四步  报表与统计" + Environment.NewLine +
                 "“报表”菜单生成周报表、月报表和任务完成率统计；“文件”菜单中的“导出/打印当前视图”把列表导出为文件或打印。" + Environment.NewLine + Environment.NewLine +
                 "第五步  按自己的习惯设置" + Environment.NewLine +
