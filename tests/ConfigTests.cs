@@ -183,6 +183,50 @@ namespace Obvilia.Tests
         }
 
         [Fact]
+        public void SelfWrittenPasswordQuestionSavedAsItWasCountsAsUnchanged()
+        {
+            FormConfig config = this.OpenConfig(3);
+            TestEnv.Field<CheckBox>(config, "checkBoxPwdEnable").Checked = true;
+            TestEnv.Field<TextBox>(config, "txtCurrPwd").Text = "abc1";
+            TestEnv.Field<TextBox>(config, "txtCurrPwdConfirm").Text = "abc1";
+            ComboBox question = TestEnv.Field<ComboBox>(config, "cbxPwdQuestion");
+            question.SelectedIndex = question.Items.Count - 1;
+            TestEnv.Field<TextBox>(config, "txtPwdManualQuestion").Text = "第一只猫的名字";
+            TestEnv.Field<TextBox>(config, "txtPwdAnswer").Text = "小白";
+            ClickOk(config);
+
+            this.config = new FormConfig(3, this.main);
+            this.config.Show();
+            Assert.Equal("第一只猫的名字", TestEnv.Field<TextBox>(this.config, "txtPwdManualQuestion").Text);
+            Assert.False((bool)TestEnv.Call(this.config, "pwdChanged"));
+        }
+
+        [Fact]
+        public void QuickMissionDeletedInASortedGridIsTheShownOneAndNewIdsFollowTheLast()
+        {
+            TestEnv.FreshCopy();
+            string entry = "  <missions>\n    <source>{0}/{1}</source>\n    <title>{2}</title>\n    <frequency>0</frequency>\n    <privacy>work</privacy>\n"
+                + "    <type>其他</type>\n    <priority>普通</priority>\n    <state>未完成</state>\n  </missions>\n";
+            File.WriteAllText("../../data/quickMissions.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Obvilia_quickMissions>\n"
+                + string.Format(entry, Form1._aloneQuickMissionID, 1, "A") + string.Format(entry, Form1._aloneQuickMissionID, 2, "B")
+                + string.Format(entry, Form1._aloneQuickMissionID, 3, "C") + "</Obvilia_quickMissions>\n");
+            this.main = TestEnv.StartForm1();
+            this.config = new FormConfig(1, this.main);
+            this.config.Show();
+            DataGrid grid = TestEnv.Field<DataGrid>(this.config, "dGridQuickMission");
+            DataView view = (DataView)grid.DataSource;
+            // As a click on the title header sorts it: C, B, A.
+            view.Sort = "title DESC";
+
+            TestEnv.Call(this.config, "HandleCellButtonDelQuickMissionClick", grid, new DataGridCellButtonClickEventArgs(2));
+            Assert.Equal(new[] { "C", "B" }, new[] { view[0]["title"], view[1]["title"] });
+
+            TestEnv.Call(this.config, "btnNewQuickMission_Click", null, EventArgs.Empty);
+            DataTable quick = view.Table;
+            Assert.Equal(Form1._aloneQuickMissionID + "/4", quick.Rows[quick.Rows.Count - 1]["id"]);
+        }
+
+        [Fact]
         public void NewQuickMissionIsSavedWithTheAlonePrefix()
         {
             FormConfig config = this.OpenConfig(1);

@@ -157,6 +157,20 @@ namespace Obvilia.Tests
         }
 
         [Fact]
+        public void NextWeekBoxMovesTheDialogOnlyAndTheWindowKeepsItsWeekWhenCancelled()
+        {
+            TestEnv.FreshCopy();
+            Form1 form = Start();
+            Answering(() => TestEnv.Call(form, "menuItem5_Click", form, EventArgs.Empty), d =>
+            {
+                TestEnv.Field<CheckBox>(d, "cbxNextWeekMission").Checked = true;
+                Assert.Equal(Sunday(1), form.currDisplayMission);
+                Click(d, "btnNewCancel_Click");
+            });
+            Assert.Equal(Sunday(0), form.currDisplayMission);
+        }
+
+        [Fact]
         public void SubMissionButtonAddsUnderItsRowAndIsRefusedOnASubMission()
         {
             TestEnv.FreshCopy();
@@ -208,6 +222,10 @@ namespace Obvilia.Tests
         public void DeleteInTheModifyDialogRemovesTheMissionWithItsSubMissions()
         {
             TestEnv.FreshCopy();
+            string entry = "  <missions>\n    <source>{0}</source>\n    <title>{0}</title>\n    <frequency>0</frequency>\n    <privacy>work</privacy>\n"
+                + "    <type>其他</type>\n    <priority>普通</priority>\n    <state>未完成</state>\n  </missions>\n";
+            File.WriteAllText("../../data/quickMissions.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Obvilia_quickMissions>\n"
+                + string.Format(entry, Sunday(0) + "/1") + string.Format(entry, Sunday(0) + "/2") + string.Format(entry, Sunday(0) + "/3") + "</Obvilia_quickMissions>\n");
             Form1 form = Start();
             Answering(() => PressButton(form, "dGrid", 11, "1"), d => Click(d, "btnDel_Click"), box => box.DialogResult = DialogResult.Yes);
 
@@ -215,6 +233,40 @@ namespace Obvilia.Tests
             Assert.Equal(1, week.Rows.Count);
             Assert.Equal("3", week.Rows[0]["id"]);
             Assert.Equal(1, ((DataView)TestEnv.Field<ImgDataGrid>(form, "dGrid").DataSource).Count);
+            // The frequent missions made of the deleted mission and its sub-mission go with them.
+            DataSet quick = new DataSet();
+            quick.ReadXml("../../data/quickMissions.xml");
+            Assert.Equal(1, quick.Tables[0].Rows.Count);
+            Assert.Equal(Sunday(0) + "/3", quick.Tables[0].Rows[0]["source"]);
+        }
+
+        [Fact]
+        public void ModifyDialogOffersOtherParentsOnlyAndAClearedRepeatBoxEndsTheRepeat()
+        {
+            TestEnv.FreshCopy();
+            Form1 form = Start();
+            // Mission 3 has no sub-missions, so it may become one, under mission 1 but not itself.
+            Answering(() => PressButton(form, "dGrid", 11, "3"), d =>
+            {
+                TestEnv.Field<CheckBox>(d, "checkBoxSubMission").Checked = true;
+                DataTable parents = (DataTable)TestEnv.Field<ComboBox>(d, "cbxMainMission").DataSource;
+                Assert.Equal(1, parents.Rows.Count);
+                Assert.Equal("1", parents.Rows[0]["id"]);
+                TestEnv.Field<CheckBox>(d, "checkBoxSubMission").Checked = false;
+                TestEnv.Field<CheckBox>(d, "checkBoxRepeatMission").Checked = true;
+                TestEnv.Field<RadioButton>(d, "radButtonWeekly").Checked = true;
+                Click(d, "btnUpdateOk_Click");
+            });
+            Assert.Contains("<id>" + Sunday(0) + "/3</id>", File.ReadAllText("../../data/repeatMissions.xml"));
+
+            Answering(() => PressButton(form, "dGrid", 11, "3"), d =>
+            {
+                Assert.True(TestEnv.Field<CheckBox>(d, "checkBoxRepeatMission").Checked);
+                TestEnv.Field<CheckBox>(d, "checkBoxRepeatMission").Checked = false;
+                Click(d, "btnUpdateOk_Click");
+            });
+            Assert.DoesNotContain("<id>" + Sunday(0) + "/3</id>", File.ReadAllText("../../data/repeatMissions.xml"));
+            Assert.Equal("null", Mission(Week(0), TestEnv.Resource("testTitle"))["parentId"]);
         }
 
         [Fact]

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using ImgDataGridControl;
 using Xunit;
 
@@ -43,6 +46,31 @@ namespace Obvilia.Tests
                 Assert.Equal("2", shown[main + 1]["id"]);
                 Assert.Equal("son", shown[main + 1]["expandable"]);
                 Assert.Equal(TestEnv.Resource("testTitleMain"), shown[main]["title"]);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AdsAreNavigatedOnTheWindowsOwnThread()
+        {
+            TestEnv.FreshCopy();
+            Form1 form = TestEnv.StartForm1();
+            try
+            {
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                List<int> threads = new List<int>();
+                TestEnv.Field<AxSHDocVw.AxWebBrowser>(form, "axWebBrowser").NavigateComplete2 += delegate { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); };
+                TestEnv.Call(form, "loadAds");
+                for (int i = 0; i < 300 && threads.Count < 2; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Assert.NotEmpty(threads);
+                Assert.All(threads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id));
             }
             finally
             {

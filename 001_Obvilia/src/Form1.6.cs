@@ -306,7 +306,8 @@ namespace Obvilia
                 #region Navigation
                 try
                 {
-                    axWebBrowser.Navigate(url, ref nul, ref nul, ref nul, ref nul);
+                    // This callback runs on a pool thread; the browser is driven on the UI thread.
+                    Invoke((MethodInvoker)delegate { axWebBrowser.Navigate(url, ref nul, ref nul, ref nul, ref nul); });
                 }
                 catch
                 { }
@@ -323,7 +324,8 @@ namespace Obvilia
 
                 try
                 {
-                    axWebBrowser.Navigate(url, ref nul, ref nul, ref nul, ref nul);
+                    // This callback runs on a pool thread; the browser is driven on the UI thread.
+                    Invoke((MethodInvoker)delegate { axWebBrowser.Navigate(url, ref nul, ref nul, ref nul, ref nul); });
                 }
                 catch
                 { }
@@ -443,27 +445,31 @@ namespace Obvilia
                             DataView dv = ((DataView)this.dGrid.DataSource);
                             DataTable dt = dv.Table;
                             dt.RowChanged -= new DataRowChangeEventHandler(namesDataTable_RowChanged);
-
-                            for (i = 0; i < dt.Rows.Count; i++)
+                            try
                             {
-                                if (dt.Rows[i]["parentID"].ToString() == e.Row["id"].ToString() && dt.Rows[i]["state"].ToString()!=_stateCancel)
+                                for (i = 0; i < dt.Rows.Count; i++)
                                 {
-                                    dt.Rows[i]["state"] = _stateFinished;
+                                    if (dt.Rows[i]["parentID"].ToString() == e.Row["id"].ToString() && dt.Rows[i]["state"].ToString()!=_stateCancel)
+                                    {
+                                        dt.Rows[i]["state"] = _stateFinished;
+                                    }
+                                }
+                                dt.AcceptChanges();
+
+                                for (i = 0; i < XmlNodeLi.Count; i++)
+                                {
+                                    XmlNodeList t = XmlNodeLi[i].ChildNodes;
+                                    if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString() != _stateCancel)
+                                    {
+                                        XmlNodeLi[i].ChildNodes[9].ReplaceChild(currXmlMissionDoc.CreateTextNode(_stateFinished), XmlNodeLi[i].ChildNodes[9].FirstChild);
+                                    }
                                 }
                             }
-                            dt.AcceptChanges();
-
-                            for (i = 0; i < XmlNodeLi.Count; i++)
+                            finally
                             {
-                                XmlNodeList t = XmlNodeLi[i].ChildNodes;
-                                if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString() != _stateCancel)
-                                {
-                                    XmlNodeLi[i].ChildNodes[9].ReplaceChild(currXmlMissionDoc.CreateTextNode(_stateFinished), XmlNodeLi[i].ChildNodes[9].FirstChild);
-                                }
+                                // 恢复事件的处理
+                                dt.RowChanged += new DataRowChangeEventHandler(namesDataTable_RowChanged);
                             }
-
-                            // 恢复事件的处理
-                            dt.RowChanged += new DataRowChangeEventHandler(namesDataTable_RowChanged);
                         }
                     }
 
@@ -507,27 +513,31 @@ namespace Obvilia
                             DataView dv = ((DataView)this.dGrid.DataSource);
                             DataTable dt = dv.Table;
                             dt.RowChanged -= new DataRowChangeEventHandler(namesDataTable_RowChanged);
-
-                            for (i = 0; i < dt.Rows.Count; i++)
+                            try
                             {
-                                if (dt.Rows[i]["parentID"].ToString() == e.Row["id"].ToString() && dt.Rows[i]["state"].ToString() != _stateFinished)
+                                for (i = 0; i < dt.Rows.Count; i++)
                                 {
-                                    dt.Rows[i]["state"] = _stateCancel;
+                                    if (dt.Rows[i]["parentID"].ToString() == e.Row["id"].ToString() && dt.Rows[i]["state"].ToString() != _stateFinished)
+                                    {
+                                        dt.Rows[i]["state"] = _stateCancel;
+                                    }
+                                }
+                                dt.AcceptChanges();
+
+                                for (i = 0; i < XmlNodeLi.Count; i++)
+                                {
+                                    XmlNodeList t = XmlNodeLi[i].ChildNodes;
+                                    if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString() != _stateFinished)
+                                    {
+                                        XmlNodeLi[i].ChildNodes[9].ReplaceChild(currXmlMissionDoc.CreateTextNode(_stateCancel), XmlNodeLi[i].ChildNodes[9].FirstChild);
+                                    }
                                 }
                             }
-                            dt.AcceptChanges();
-
-                            for (i = 0; i < XmlNodeLi.Count; i++)
+                            finally
                             {
-                                XmlNodeList t = XmlNodeLi[i].ChildNodes;
-                                if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString() != _stateFinished)
-                                {
-                                    XmlNodeLi[i].ChildNodes[9].ReplaceChild(currXmlMissionDoc.CreateTextNode(_stateCancel), XmlNodeLi[i].ChildNodes[9].FirstChild);
-                                }
+                                // 恢复事件的处理
+                                dt.RowChanged += new DataRowChangeEventHandler(namesDataTable_RowChanged);
                             }
-
-                            // 恢复事件的处理
-                            dt.RowChanged += new DataRowChangeEventHandler(namesDataTable_RowChanged);
                         }
                     }
                 }
@@ -636,34 +646,39 @@ namespace Obvilia
                             DataTable dt = dv.Table;
 
                             dt.RowChanged -= new DataRowChangeEventHandler(dt_RowChanged);
-
-                            for (i = 0; i < dt.Rows.Count; i++)
+                            try
                             {
-                                if (dt.Rows[i]["parentID"].ToString() == e.Row["id"].ToString() && dt.Rows[i]["state"].ToString() != _stateCancel)
+                                for (i = 0; i < dt.Rows.Count; i++)
                                 {
-                                    dt.Rows[i]["state"] = _stateFinished;
+                                    if (dt.Rows[i]["parentID"].ToString() == e.Row["id"].ToString() && dt.Rows[i]["state"].ToString() != _stateCancel)
+                                    {
+                                        dt.Rows[i]["state"] = _stateFinished;
+                                    }
+                                }
+                                dt.AcceptChanges();
+
+                                for (i = 0; i < XmlNodeLi.Count; i++)
+                                {
+                                    XmlNodeList t = XmlNodeLi[i].ChildNodes;
+                                    if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString()!=_stateCancel)
+                                    {
+                                        XmlNodeLi[i].ChildNodes[9].ReplaceChild(xmldoc.CreateTextNode(_stateFinished), XmlNodeLi[i].ChildNodes[9].FirstChild);
+                                    }
+                                }
+
+                                // 在 view 的 dt 的 dt_RowChanged 中创建循环，终结改变树型结构中的子节点的状态网状递归调用，此处暂停事件的处理
+                                if (tabConCheckMission.SelectedIndex == 2)
+                                {
+                                    xmldoc.Save(desPath);
+                                    dGridHangChanged = true;
+                                    tabConCheckMission_SelectedIndexChanged(new object(), new EventArgs());
                                 }
                             }
-                            dt.AcceptChanges();
-
-                            for (i = 0; i < XmlNodeLi.Count; i++)
+                            finally
                             {
-                                XmlNodeList t = XmlNodeLi[i].ChildNodes;
-                                if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString()!=_stateCancel)
-                                {
-                                    XmlNodeLi[i].ChildNodes[9].ReplaceChild(xmldoc.CreateTextNode(_stateFinished), XmlNodeLi[i].ChildNodes[9].FirstChild);
-                                }
+                                // 恢复也需要按这个顺序来
+                                dt.RowChanged += new DataRowChangeEventHandler(dt_RowChanged);
                             }
-
-                            // 在 view 的 dt 的 dt_RowChanged 中创建循环，终结改变树型结构中的子节点的状态网状递归调用，此处暂停事件的处理
-                            if (tabConCheckMission.SelectedIndex == 2)
-                            {
-                                xmldoc.Save(desPath);
-                                dGridHangChanged = true;
-                                tabConCheckMission_SelectedIndexChanged(new object(), new EventArgs());
-                            }
-                            // 恢复也需要按这个顺序来
-                            dt.RowChanged += new DataRowChangeEventHandler(dt_RowChanged);
                         }
                     }
 
@@ -709,27 +724,31 @@ namespace Obvilia
                             DataTable dt = dv.Table;
 
                             dt.RowChanged -= new DataRowChangeEventHandler(dt_RowChanged);
-
-                            for (i = 0; i < dt.Rows.Count; i++)
+                            try
                             {
-                                if (dt.Rows[i]["parentID"].ToString() == e.Row["id"].ToString() && dt.Rows[i]["state"].ToString() != _stateFinished)
+                                for (i = 0; i < dt.Rows.Count; i++)
                                 {
-                                    dt.Rows[i]["state"] = _stateCancel;
+                                    if (dt.Rows[i]["parentID"].ToString() == e.Row["id"].ToString() && dt.Rows[i]["state"].ToString() != _stateFinished)
+                                    {
+                                        dt.Rows[i]["state"] = _stateCancel;
+                                    }
+                                }
+                                dt.AcceptChanges();
+
+                                for (i = 0; i < XmlNodeLi.Count; i++)
+                                {
+                                    XmlNodeList t = XmlNodeLi[i].ChildNodes;
+                                    if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString() != _stateFinished)
+                                    {
+                                        XmlNodeLi[i].ChildNodes[9].ReplaceChild(xmldoc.CreateTextNode(_stateCancel), XmlNodeLi[i].ChildNodes[9].FirstChild);
+                                    }
                                 }
                             }
-                            dt.AcceptChanges();
-
-                            for (i = 0; i < XmlNodeLi.Count; i++)
+                            finally
                             {
-                                XmlNodeList t = XmlNodeLi[i].ChildNodes;
-                                if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString() != _stateFinished)
-                                {
-                                    XmlNodeLi[i].ChildNodes[9].ReplaceChild(xmldoc.CreateTextNode(_stateCancel), XmlNodeLi[i].ChildNodes[9].FirstChild);
-                                }
+                                // 恢复事件的处理
+                                dt.RowChanged += new DataRowChangeEventHandler(dt_RowChanged);
                             }
-
-                            // 恢复事件的处理
-                            dt.RowChanged += new DataRowChangeEventHandler(dt_RowChanged);
                         }
                     }
                 }

@@ -187,6 +187,7 @@ namespace Obvilia
                             _WindowSwitchingInnner = true;
                             MessageBox.Show(Resources.mbxErrorFileFormat);
                             _WindowSwitchingInnner = false;
+                            fs.Close();
                             return;
                         }
 
@@ -196,6 +197,7 @@ namespace Obvilia
                         long[] offsets = readFileHead(fs, tmpContentBuffer);
                         if (offsets == null)
                         {
+                            fs.Close();
                             return;
                         }
                         fs.Position = offsets[0];
@@ -216,7 +218,7 @@ namespace Obvilia
                             // The stream is rewound to just past the second blockID. For example,
                             // with a 4-byte blockID and the name "a.xml", the content starts 13
                             // bytes after the entry start.
-                            fs.Position = fs.Position - strLength + _blockID.Length + tmpStr.IndexOf(_blockID) + _blockID.Length;
+                            fs.Position = fs.Position - strLength + _blockID.Length + Encoding.Default.GetByteCount(fileName) + _blockID.Length;
                             // combineInFolder throws if the stored name would resolve outside the
                             // target folder. The outer catch then reports a failed import.
                             FileStream fsn = File.Create(combineInFolder(path, fileName));
@@ -367,6 +369,7 @@ namespace Obvilia
                             _WindowSwitchingInnner = true;
                             MessageBox.Show(Resources.mbxErrorFileFormat);
                             _WindowSwitchingInnner = false;
+                            fs.Close();
                             return;
                         }
 
@@ -374,6 +377,7 @@ namespace Obvilia
                         long[] offsets = readFileHead(fs, tmpContentBuffer);
                         if (offsets == null)
                         {
+                            fs.Close();
                             return;
                         }
                         fs.Position = offsets[0];
@@ -389,7 +393,7 @@ namespace Obvilia
                             string tmpStr = Encoding.Default.GetString(tmpContentBuffer);
                             tmpStr = tmpStr.Substring(_blockID.Length, tmpStr.Length - _blockID.Length);
                             fileName = tmpStr.Substring(0, tmpStr.IndexOf(_blockID));
-                            fs.Position = fs.Position - strLength + _blockID.Length + tmpStr.IndexOf(_blockID) + _blockID.Length;
+                            fs.Position = fs.Position - strLength + _blockID.Length + Encoding.Default.GetByteCount(fileName) + _blockID.Length;
                             FileStream fsn = File.Create(combineInFolder(path, fileName));
 
                             string dll1 = System.IO.Path.GetFullPath("../../dll/imStream.dll");
@@ -511,6 +515,7 @@ namespace Obvilia
                             _WindowSwitchingInnner = true;
                             MessageBox.Show(Resources.mbxErrorFileFormat);
                             _WindowSwitchingInnner = false;
+                            fs.Close();
                             return;
                         }
 
@@ -518,6 +523,7 @@ namespace Obvilia
                         long[] offsets = readFileHead(fs, tmpContentBuffer);
                         if (offsets == null)
                         {
+                            fs.Close();
                             return;
                         }
                         fs.Position = offsets[0];
@@ -532,7 +538,7 @@ namespace Obvilia
                             string tmpStr = Encoding.Default.GetString(tmpContentBuffer);
                             tmpStr = tmpStr.Substring(_blockID.Length, tmpStr.Length - _blockID.Length);
                             fileName = tmpStr.Substring(0, tmpStr.IndexOf(_blockID));
-                            fs.Position = fs.Position - strLength + _blockID.Length + tmpStr.IndexOf(_blockID) + _blockID.Length;
+                            fs.Position = fs.Position - strLength + _blockID.Length + Encoding.Default.GetByteCount(fileName) + _blockID.Length;
                             FileStream fsn;
                             // In a combined backup, the first _configFileCount - 1 entries are
                             // config files. Every entry after them is an assignment file.
@@ -658,6 +664,7 @@ namespace Obvilia
                         _WindowSwitchingInnner = true;
                         MessageBox.Show(Resources.mbxErrorFileFormat);
                         _WindowSwitchingInnner = false;
+                        fs.Close();
                         return;
                     }
                 }

@@ -211,7 +211,7 @@ namespace Obvilia
                 #region
                 //修改自启动
                 RegistryKey localKey = Registry.LocalMachine;
-                RegistryKey keyCur = localKey.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                RegistryKey keyCur = localKey.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", false);
                 XmlDocument xmlDoc1 = new XmlDocument();
                 xmlDoc1.Load("../../data/config.xml");
                 XmlNode rootNode1 = xmlDoc1.GetElementsByTagName("Obvilia_config")[0];
@@ -223,6 +223,7 @@ namespace Obvilia
                 {
                     rootNode1.ChildNodes[3].ReplaceChild(xmlDoc1.CreateTextNode("True"), rootNode1.ChildNodes[3].FirstChild);
                 }
+                keyCur.Close();
                 xmlDoc1.Save("../../data/config.xml");
                 #endregion
                 

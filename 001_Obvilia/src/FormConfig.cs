@@ -1961,7 +1961,9 @@ using AxSHDocVw;
         private void HandleCellButtonDelQuickMissionClick(DataGrid sender, DataGridCellButtonClickEventArgs e)
         {
             DataTable dtTemp = ((DataView)sender.DataSource).Table;
-            dtTemp.Rows[e.RowIndex].Delete();
+            // The row index is the grid's, so the row is taken from the view, sorted as the grid
+            // shows it.
+            ((DataView)sender.DataSource)[e.RowIndex].Row.Delete();
             dtTemp.AcceptChanges();
         }
 
@@ -2253,11 +2255,13 @@ using AxSHDocVw;
         /// <param name="args">Event</param>
         private void btnOk_Click(object sender, EventArgs args)
         {
-            // User seting sort keywork.
+            // User seting sort keywork. The four keywords differ only when the product of the
+            // indexes plus one is 24 and the indexes add up to 6 (2, 2, 2, 3 also gives 24).
             if (Convert.ToInt32((this.cbxSortKeyword1.SelectedIndex + 1)
                             * (this.cbxSortKeyword2.SelectedIndex + 1)
                             * (this.cbxSortKeyword3.SelectedIndex + 1)
-                            * (this.cbxSortKeyword4.SelectedIndex + 1)) != 24)
+                            * (this.cbxSortKeyword4.SelectedIndex + 1)) != 24
+                || this.cbxSortKeyword1.SelectedIndex + this.cbxSortKeyword2.SelectedIndex + this.cbxSortKeyword3.SelectedIndex + this.cbxSortKeyword4.SelectedIndex != 6)
             {
                 MessageBox.Show(Properties.Resources.mbxIllegalSortOption);
                 return;
@@ -2353,8 +2357,9 @@ using AxSHDocVw;
                 }
             }
 
-            // Remove empty lines.
-            for (i = 0; i < dt.Rows.Count; i++)
+            // Remove empty lines. The loops run backwards, since deleting an added row removes it
+            // at once.
+            for (i = dt.Rows.Count - 1; i >= 0; i--)
             {
                 if (dt.Rows[i].RowState != DataRowState.Deleted && dt.Rows[i]["type"].ToString().Trim() == string.Empty)
                 {
@@ -2362,7 +2367,7 @@ using AxSHDocVw;
                 }
             }
 
-            for (i = 0; i < dtState.Rows.Count; i++)
+            for (i = dtState.Rows.Count - 1; i >= 0; i--)
             {
                 if (dtState.Rows[i].RowState != DataRowState.Deleted && dtState.Rows[i]["state"].ToString().Trim() == string.Empty)
                 {
@@ -2370,7 +2375,7 @@ using AxSHDocVw;
                 }
             }
 
-            for (i = 0; i < dtPri.Rows.Count; i++)
+            for (i = dtPri.Rows.Count - 1; i >= 0; i--)
             {
                 if (dtPri.Rows[i].RowState != DataRowState.Deleted && dtPri.Rows[i]["priName"].ToString().Trim() == string.Empty)
                 {
@@ -3076,7 +3081,7 @@ using AxSHDocVw;
                 return true;
             }
 
-            if (this.cbxPwdQuestion.SelectedIndex == -1)
+            if (this.cbxPwdQuestion.SelectedIndex == -1 || this.cbxPwdQuestion.SelectedIndex == this.cbxPwdQuestion.Items.Count - 1)
             {
                 if (drSystem["question"].ToString() == "null")
                 {
@@ -3565,7 +3570,7 @@ using AxSHDocVw;
                             int idAlready = Convert.ToInt32(tempID.Substring(tempID.LastIndexOf('/') + 1));
                             if (idAlready >= theid)
                             {
-                                theid++;
+                                theid = idAlready + 1;
                             }
                         }
                     }

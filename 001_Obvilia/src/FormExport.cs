@@ -665,7 +665,7 @@ namespace Obvilia
                     if (addLine)
                     {
                         //添加父任务类型信息
-                        returnValue = returnValue + "(:\t" + Properties.Resources.type + _dtSource.Rows[k]["types"] + ")";
+                        returnValue = returnValue + "(" + Properties.Resources.type + ":\t" + _dtSource.Rows[k]["types"] + ")";
                     }
                     returnValue = autoChangeLine(returnValue, 12, 12, 600, ' ', '#' + "freemanStream" + '#' + "3" + '#');
                     appendBytes = ConvertStringToByteArray(returnValue);
@@ -1038,15 +1038,16 @@ namespace Obvilia
             // lineEndFormat and "\n".
             if (totalSize.Width < lineLength)
             {
+                tempVertifyObj.Dispose();
                 return source.PadLeft(lineHeadBlank + source.Length, padChar) + lineEndFormat + "\n";
             }
             else
             {
                 string sourceString = "";
                 int intervalIndex = 0;
-                // The first wrapped line starts with the pad and the tab run. testString mirrors
-                // it, so the indent counts toward the width.
-                sourceString = sourceString.PadLeft(lineHeadBlank, padChar) + flagChar;
+                // The first wrapped line starts with the pad; the tab run comes with source.
+                // testString mirrors it, so the indent counts toward the width.
+                sourceString = sourceString.PadLeft(lineHeadBlank, padChar);
                 string testString = sourceString;
                 // Loops while the unconsumed rest, with its indent, is still wider than
                 // lineLength. The last piece is appended after the loop.
@@ -1069,6 +1070,7 @@ namespace Obvilia
                     testString = testString.PadRight(lineHeadBlank, padChar);
                 }
                 sourceString += source.Substring(intervalIndex) + lineEndFormat + '\n';
+                tempVertifyObj.Dispose();
                 return sourceString;
             }
         }

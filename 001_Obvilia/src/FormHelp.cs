@@ -526,8 +526,9 @@ namespace Obvilia
                 }
             }
             // The loop stopping at Count means no match is left past this page. With 8 matches,
-            // the page starting at 4 ends at i = 8 and hides "next".
-            if (i == itemNodes.Count)
+            // the page starting at 4 ends at i = 8 and hides "next". A page that starts past the
+            // last match, after the search text changed, hides it too.
+            if (i >= itemNodes.Count)
             {
                 this.linkLblNextPage.Visible = false;
             }

@@ -927,8 +927,9 @@ namespace Obvilia
                     }
                     for (int i = 0; i < _ds.Tables[0].Rows.Count; i++)
                     {
-                        // Only top-level tasks are offered as parents.
-                        if (_ds.Tables[0].Rows[i]["parentId"].ToString() == "null")
+                        // Only top-level tasks other than the one being edited are offered as
+                        // parents.
+                        if (_ds.Tables[0].Rows[i]["parentId"].ToString() == "null" && _ds.Tables[0].Rows[i]["id"].ToString() != this._mainForm.currDealId)
                         {
                             DateTime _date1 = Convert.ToDateTime(_ds.Tables[0].Rows[i]["startDate"].ToString());
                             DateTime _date2 = Convert.ToDateTime(_ds.Tables[0].Rows[i]["deadLine"].ToString());
@@ -944,6 +945,14 @@ namespace Obvilia
                             _dr["title"] = _title;
                             _dt.Rows.Add(_dr);
                         }
+                    }
+                    // With no other top-level task there is no parent to offer.
+                    if (_dt.Rows.Count == 0)
+                    {
+                        MessageBox.Show(Obvilia.Properties.Resources.mbxMainMissionLoadFail);
+                        this.checkBoxSubMission.Checked = false;
+                        _ds.Dispose();
+                        return;
                     }
                     this.cbxMainMission.DataSource = _dt;
                     this.cbxMainMission.DisplayMember = "title";
@@ -1080,6 +1089,11 @@ namespace Obvilia
                     _path = fileName + "/" + sourceId;
                     this.saveRepeatMission(_path, _parentId, this.txtTitle.Text.ToString(), this.txtContent.Text.ToString(), priName, priValue, this.getSelectedControl(this._mainForm.radButtonType).Text.ToString(), "Monthly" + (this.cbxEveryMonth.SelectedIndex + 1).ToString());
                 }
+            }
+            else
+            {
+                // A task whose repeat box was cleared loses its repeat entry.
+                this.delRepeatMission(sourceId, fileName);
             }
         }
 
@@ -1535,6 +1549,20 @@ namespace Obvilia
             }
         }
         /// <summary>
+        /// Removes the quick mission entry whose source is this task, if there is one.
+        /// </summary>
+        private void delQuickMission(string currId, string fileName)
+        {
+            XmlDocument _xmlDoc = new XmlDocument();
+            _xmlDoc.Load("../../data/quickMissions.xml");
+            XmlNode _oriData = _xmlDoc.SelectSingleNode("descendant::missions[source='" + fileName + "/" + currId + "']");
+            if (_oriData != null)
+            {
+                _oriData.ParentNode.RemoveChild(_oriData);
+                _xmlDoc.Save("../../data/quickMissions.xml");
+            }
+        }
+        /// <summary>
         /// 删除当前任务
         /// </summary>
         /// <param name="sender"></param>
@@ -1560,6 +1588,7 @@ namespace Obvilia
                 XmlNode _oriData = _xmlDoc.SelectSingleNode(_xPath);
                 //若为父任务，则还得将子任务一并删除,同时，删除循环任务中的此任务
                 delRepeatMission(this._mainForm.currDealId, fileName);
+                delQuickMission(this._mainForm.currDealId, fileName);
                 string _parentId = _oriData.ChildNodes[1].InnerText.ToString();
                 _oriData.ParentNode.RemoveChild(_oriData);
                 // Children are removed only when the deleted task was top-level. The count is
@@ -1577,6 +1606,7 @@ namespace Obvilia
                         {
                             //删除循环任务相关的子任务
                             delRepeatMission(_oriData.ChildNodes[0].InnerText.ToString(), fileName);
+                            delQuickMission(_oriData.ChildNodes[0].InnerText.ToString(), fileName);
                             _oriData.ParentNode.RemoveChild(_oriData);
                         }
                         _oriData = _nextNode;

@@ -778,6 +778,9 @@ namespace Obvilia
             // same 7 days. Tasks are then saved into the file for the shifted week.
             _mainForm.currDisplayMission = dTmp.ToString("yyyy-MM-dd");
             String path = "../../data/assignments/" + _mainForm.currDisplayMission + ".xml";
+            // A week without a file may have disabled the sub-mission box; the other week is
+            // tried anew when the box is checked.
+            checkBoxSubMission.Enabled = true;
             loadMainMissions(path);
             DateTime dTmp2;
             DataSet dsWeekend = new DataSet();
@@ -887,6 +890,13 @@ namespace Obvilia
         private void btnNewCancel_Click(object sender, System.EventArgs e)
         {
             this.Close();
+        }
+
+        private void FormNewMission_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // However the dialog closes, clearing the box moves the main form's shared date back
+            // to the week it showed.
+            cbxNextWeekMission.Checked = false;
         }
 
         private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -1425,6 +1435,7 @@ namespace Obvilia
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FormNewMission";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormNewMission_FormClosed);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

@@ -354,6 +354,7 @@ namespace Obvilia
                         picIcon5.Image = Image.FromFile(@"../../imgs/notes_style2_mark.bmp");
                     }
                 }
+                g.Dispose();
                 // More than five tasks cannot be listed, so the form's tooltip says so instead.
                 if (_todayMissions.Length > 5)
                 {

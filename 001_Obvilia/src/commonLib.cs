@@ -14,9 +14,9 @@ namespace Obvilia
         public static void visitHypelinkWithDefaultBrowser(string url)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                Process.Start("xdg-open", "\"" + (url.StartsWith("/") ? "file://" + url : url) + "\"");
+                using (Process.Start("xdg-open", "\"" + (url.StartsWith("/") ? "file://" + url : url) + "\"")) { }
             else
-                Process.Start(url);
+                using (Process.Start(url)) { }
         }
 
         /// <summary>
