@@ -3,7 +3,7 @@
 # (stubs/registry) through MONO_REGISTRY_PATH, and runs it under Xvfb when there is no display.
 set -e
 cd "$(dirname "$0")"
-if [ ! -f 001_Obvilia/bin/Debug/Obvilia.exe ] || [ ! -f 001_Obvilia/dll/inseNeMis.dll ]; then
+if [ ! -f Obvilia/bin/Debug/Obvilia.exe ] || [ ! -f Obvilia/dll/inseNeMis.dll ]; then
     dotnet build Obvilia.sln
 fi
 registry="${MONO_REGISTRY_PATH:-$HOME/.obvilia-registry}"
@@ -12,7 +12,7 @@ if [ ! -d "$registry" ]; then
 fi
 export MONO_REGISTRY_PATH="$registry"
 if [ -n "$DISPLAY" ]; then
-    exec mono 001_Obvilia/bin/Debug/Obvilia.exe
+    exec mono Obvilia/bin/Debug/Obvilia.exe
 else
-    exec xvfb-run -a -s "-screen 0 1280x1024x24" mono 001_Obvilia/bin/Debug/Obvilia.exe
+    exec xvfb-run -a -s "-screen 0 1280x1024x24" mono Obvilia/bin/Debug/Obvilia.exe
 fi

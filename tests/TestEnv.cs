@@ -12,15 +12,15 @@ namespace Obvilia.Tests
     {
         static readonly string[] RuntimeFolders = { "data", "dll", "imgs", "skins", "help", "ads", "music", "update patch" };
 
-        /// <summary>The checkout's 001_Obvilia folder.</summary>
+        /// <summary>The checkout's Obvilia folder.</summary>
         public static string ProgramRoot
         {
             get
             {
                 string dir = Path.GetDirectoryName(typeof(TestEnv).Assembly.Location);
-                while (!Directory.Exists(Path.Combine(dir, "001_Obvilia")))
+                while (!Directory.Exists(Path.Combine(dir, "Obvilia")))
                     dir = Path.GetDirectoryName(dir);
-                return Path.Combine(dir, "001_Obvilia");
+                return Path.Combine(dir, "Obvilia");
             }
         }
 
