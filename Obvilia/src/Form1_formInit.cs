@@ -11,7 +11,6 @@ using System.Net;
 using System.Management;
 using Microsoft.Win32;
 using System.Security.Cryptography;
-using Operations;
 using ImgDataGridControl;
 using System.Reflection;
 

@@ -10,7 +10,6 @@ using System.Media;
 using System.Net;
 using System.Management;
 using Obvilia.Properties;
-using trayicon;
 
 namespace Obvilia
 {
