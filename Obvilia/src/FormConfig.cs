@@ -213,7 +213,7 @@ using AxSHDocVw;
             this.cbxWeekend.SelectedIndex = Convert.ToInt32(dsSettings.Tables[0].Rows[0][0].ToString());
             dsSettings.Dispose();
 
-            this.cbxEmergency.SelectedIndex = Convert.ToInt32(Form1._emergencySettings);
+            this.cbxEmergency.SelectedIndex = Form1._emergencySettings;
 
             ds = new DataSet();
             ds.ReadXml(@"../../data/defaultSortSettings.xml");
@@ -1891,8 +1891,7 @@ using AxSHDocVw;
 
             this.checkBoxDefaultRemind.Checked = Convert.ToBoolean(ds.Tables[0].Rows[0][0].ToString());
             this.checkBoxMusicRemind.Checked = Convert.ToBoolean(ds.Tables[0].Rows[0][1].ToString());
-            string strMusic = ds.Tables[0].Rows[0][2].ToString();
-            this.txtMusic.Text = Path.GetFullPath(strMusic);
+            this.txtMusic.Text = Path.GetFullPath(ds.Tables[0].Rows[0][2].ToString());
             if (!this.checkBoxMusicRemind.Checked)
             {
                 this.label27.Enabled = false;
@@ -2200,10 +2199,10 @@ using AxSHDocVw;
             }
 
             DataTable dtTemp = ((DataView)this.dGridPri.DataSource).Table;
-            string laststate;
+            string lastpri;
             if (dtTemp.Rows[this.dGridPri.CurrentRowIndex].RowState != DataRowState.Deleted)
             {
-                laststate = dtTemp.Rows[this.dGridPri.CurrentRowIndex]["priInvisible"].ToString();
+                lastpri = dtTemp.Rows[this.dGridPri.CurrentRowIndex]["priInvisible"].ToString();
             }
             else
             {
@@ -2212,7 +2211,7 @@ using AxSHDocVw;
 
             if (e.Action == DataRowAction.Change)
             {
-                if (laststate == Form1._priCommon)
+                if (lastpri == Form1._priCommon)
                 {
                     MessageBox.Show(Properties.Resources.mbxReservedWordsChanging);
                     e.Row.RejectChanges();
@@ -2230,8 +2229,8 @@ using AxSHDocVw;
             if (e.KeyCode == Keys.Delete)
             {
                 DataTable dtTemp = ((DataView)this.dGridPri.DataSource).Table;
-                string laststate = dtTemp.Rows[this.dGridPri.CurrentRowIndex]["priInvisible"].ToString();
-                if (laststate != Form1._priCommon)
+                string lastpri = dtTemp.Rows[this.dGridPri.CurrentRowIndex]["priInvisible"].ToString();
+                if (lastpri != Form1._priCommon)
                 {
                     dtTemp.Rows[this.dGridPri.CurrentRowIndex].Delete();
                     dtTemp.AcceptChanges();
@@ -2257,7 +2256,7 @@ using AxSHDocVw;
         {
             // User seting sort keywork. The four keywords differ only when the product of the
             // indexes plus one is 24 and the indexes add up to 6 (2, 2, 2, 3 also gives 24).
-            if (Convert.ToInt32((this.cbxSortKeyword1.SelectedIndex + 1)
+            if (((this.cbxSortKeyword1.SelectedIndex + 1)
                             * (this.cbxSortKeyword2.SelectedIndex + 1)
                             * (this.cbxSortKeyword3.SelectedIndex + 1)
                             * (this.cbxSortKeyword4.SelectedIndex + 1)) != 24
@@ -2283,7 +2282,7 @@ using AxSHDocVw;
 
             for (int j = 1; j < i; j++)
             {
-                if (typeList[j - 1] == typeList[j] && typeList[j].ToString().Trim() != string.Empty)
+                if (typeList[j - 1] == typeList[j] && typeList[j].Trim() != string.Empty)
                 {
                     MessageBox.Show(Properties.Resources.mbxConfigDuplicateType);
                     return;
@@ -2305,7 +2304,7 @@ using AxSHDocVw;
 
             for (int j = 1; j < i; j++)
             {
-                if (stateList[j - 1] == stateList[j] && stateList[j].ToString().Trim() != string.Empty)
+                if (stateList[j - 1] == stateList[j] && stateList[j].Trim() != string.Empty)
                 {
                     MessageBox.Show(Properties.Resources.mbxConfigDuplicateState);
                     return;
@@ -2327,7 +2326,7 @@ using AxSHDocVw;
 
             for (int j = 1; j < i; j++)
             {
-                if (priList[j - 1] == priList[j] && priList[j].ToString().Trim() != string.Empty)
+                if (priList[j - 1] == priList[j] && priList[j].Trim() != string.Empty)
                 {
                     MessageBox.Show(Properties.Resources.mbxConfigDuplicatePri);
                     return;
@@ -2335,8 +2334,7 @@ using AxSHDocVw;
             }
 
             // Empty title checking.
-            DataView dvQuickMission = (DataView)this.dGridQuickMission.DataSource;
-            DataTable dtQuickMission = dvQuickMission.Table;
+            DataTable dtQuickMission = ((DataView)this.dGridQuickMission.DataSource).Table;
             foreach (DataRow drQuickMission in dtQuickMission.Rows)
             {
                 if (drQuickMission.RowState != DataRowState.Deleted && drQuickMission["title"].ToString().Trim() == string.Empty)
@@ -2346,8 +2344,7 @@ using AxSHDocVw;
                 }
             }
 
-            DataView dvRepeatMission = (DataView)this.dGirdRepeatMission.DataSource;
-            DataTable dtRepeatMission = dvRepeatMission.Table;
+            DataTable dtRepeatMission = ((DataView)this.dGirdRepeatMission.DataSource).Table;
             foreach (DataRow drRepeatMission in dtRepeatMission.Rows)
             {
                 if (drRepeatMission.RowState != DataRowState.Deleted && drRepeatMission["title"].ToString().Trim() == string.Empty)
@@ -2724,8 +2721,7 @@ using AxSHDocVw;
 
             XmlDocument xmlDoc2 = new XmlDocument();
             xmlDoc2.Load(@"../../data/remind.xml");
-            XmlNodeList xnl = xmlDoc2.GetElementsByTagName("Obvilia_remind");
-            XmlNode xnf = xnl[0];
+            XmlNode xnf = xmlDoc2.GetElementsByTagName("Obvilia_remind")[0];
             string strTemp;
             XmlText xt;
             XmlNode fChild = xnf.ChildNodes[0];
@@ -2744,8 +2740,7 @@ using AxSHDocVw;
 
             XmlDocument xmlDoc3 = new XmlDocument();
             xmlDoc3.Load(@"../../data/config.xml");
-            XmlNodeList xnl1 = xmlDoc3.GetElementsByTagName("Obvilia_config");
-            XmlNode xnf1 = xnl1[0];
+            XmlNode xnf1 = xmlDoc3.GetElementsByTagName("Obvilia_config")[0];
             string strTemp1;
             XmlText xt1;
             XmlNode fChild1;
@@ -2796,10 +2791,9 @@ using AxSHDocVw;
 
             if (count != 0)
             {
-                MessageBoxButtons b = MessageBoxButtons.YesNo;
                 string mbxstr = Properties.Resources.mbxRepeatMissionChanged1 + count.ToString()
                     + Properties.Resources.mbxRepeatMissionChanged2;
-                if (MessageBox.Show(mbxstr, string.Empty, b) == DialogResult.Yes)
+                if (MessageBox.Show(mbxstr, string.Empty, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     this.tabConfig.SelectedIndex = 2;
                     return;
@@ -3076,7 +3070,7 @@ using AxSHDocVw;
                 return true;
             }
 
-            if (this.txtCurrPwd.Text.ToString() != "")
+            if (this.txtCurrPwd.Text != "")
             {
                 return true;
             }
@@ -3085,14 +3079,14 @@ using AxSHDocVw;
             {
                 if (drSystem["question"].ToString() == "null")
                 {
-                    if (this.txtPwdManualQuestion.Text.ToString() != "")
+                    if (this.txtPwdManualQuestion.Text != "")
                     {
                         return true;
                     }
                 }
                 else
                 {
-                    if (this.txtPwdManualQuestion.Text.ToString() != decryptPwd(drSystem["question"].ToString()))
+                    if (this.txtPwdManualQuestion.Text != decryptPwd(drSystem["question"].ToString()))
                     {
                         return true;
                     }
@@ -3115,14 +3109,14 @@ using AxSHDocVw;
 
             if (drSystem["answer"].ToString() == "null")
             {
-                if (this.txtPwdAnswer.Text.ToString() != "")
+                if (this.txtPwdAnswer.Text != "")
                 {
                     return true;
                 }
             }
             else
             {
-                if (this.txtPwdAnswer.Text.ToString() != decryptPwd(drSystem["answer"].ToString()))
+                if (this.txtPwdAnswer.Text != decryptPwd(drSystem["answer"].ToString()))
                 {
                     return true;
                 }
@@ -3135,14 +3129,14 @@ using AxSHDocVw;
 
             if (drSystem["email"].ToString() == "null")
             {
-                if (this.txtPwdEmail.Text.ToString() != "")
+                if (this.txtPwdEmail.Text != "")
                 {
                     return true;
                 }
             }
             else
             {
-                if (this.txtPwdEmail.Text.ToString() != decryptPwd(drSystem["email"].ToString()))
+                if (this.txtPwdEmail.Text != decryptPwd(drSystem["email"].ToString()))
                 {
                     return true;
                 }
@@ -3159,37 +3153,37 @@ using AxSHDocVw;
                 return true;
             }
 
-            if (this.txtCurrPwd.Text.ToString().Trim() == "")
+            if (this.txtCurrPwd.Text.Trim() == "")
             {
                 MessageBox.Show(Properties.Resources.mbxNoNewPassword);
                 return false;
             }
 
-            if (this.txtCurrPwdConfirm.Text.ToString().Trim() == "")
+            if (this.txtCurrPwdConfirm.Text.Trim() == "")
             {
                 MessageBox.Show(Properties.Resources.mbxNoConfirmPassword);
                 return false;
             }
 
-            if (this.txtCurrPwdConfirm.Text.ToString().Trim() != this.txtCurrPwd.Text.ToString().Trim())
+            if (this.txtCurrPwdConfirm.Text.Trim() != this.txtCurrPwd.Text.Trim())
             {
                 MessageBox.Show(Properties.Resources.mbxPwdInconsistent);
                 return false;
             }
 
-            if (this.cbxPwdQuestion.SelectedIndex == -1 && this.txtPwdManualQuestion.Text.ToString().Trim() == "")
+            if (this.cbxPwdQuestion.SelectedIndex == -1 && this.txtPwdManualQuestion.Text.Trim() == "")
             {
                 MessageBox.Show(Properties.Resources.mbxNoPwdQuestion);
                 return false;
             }
 
-            if (this.txtPwdAnswer.Text.ToString().Trim() == "")
+            if (this.txtPwdAnswer.Text.Trim() == "")
             {
                 MessageBox.Show(Properties.Resources.mbxNoPwdAnswer);
                 return false;
             }
 
-            if (this.checkBoxPwdAuth.Checked == true && this.txtPwdEmail.Text.ToString().Trim() == "")
+            if (this.checkBoxPwdAuth.Checked == true && this.txtPwdEmail.Text.Trim() == "")
             {
                 MessageBox.Show(Properties.Resources.mbxNoPwdEmail);
                 return false;
@@ -3237,7 +3231,7 @@ using AxSHDocVw;
                 DataSet dsPwd = new DataSet();
                 dsPwd.ReadXml(@"../../data/pwd.xml");
                 string oldPwd = dsPwd.Tables[0].Rows[0]["pwd"].ToString();
-                if (!this.txtOldPwd.Enabled || this.txtOldPwd.Text.ToString() == decryptPwd(oldPwd))
+                if (!this.txtOldPwd.Enabled || this.txtOldPwd.Text == decryptPwd(oldPwd))
                 {
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.Load(@"../../data/pwd.xml");
@@ -3249,7 +3243,7 @@ using AxSHDocVw;
                     xnf.ChildNodes[0].ReplaceChild(xt, fChild.FirstChild);
 
                     fChild = xnf.ChildNodes[1];
-                    temp_str = encryptPwd(this.txtCurrPwd.Text.ToString());
+                    temp_str = encryptPwd(this.txtCurrPwd.Text);
                     xt = xmlDoc.CreateTextNode(temp_str);
                     xnf.ChildNodes[1].ReplaceChild(xt, fChild.FirstChild);
 
@@ -3257,7 +3251,7 @@ using AxSHDocVw;
                     string longQuestion;
                     if (this.cbxPwdQuestion.SelectedIndex == -1 || this.cbxPwdQuestion.SelectedIndex == this.cbxPwdQuestion.Items.Count - 1)
                     {
-                        longQuestion = this.txtPwdManualQuestion.Text.ToString();
+                        longQuestion = this.txtPwdManualQuestion.Text;
                     }
                     else
                     {
@@ -3269,7 +3263,7 @@ using AxSHDocVw;
                     xnf.ChildNodes[2].ReplaceChild(xt, fChild.FirstChild);
 
                     fChild = xnf.ChildNodes[3];
-                    temp_str = encryptPwd(this.txtPwdAnswer.Text.ToString());
+                    temp_str = encryptPwd(this.txtPwdAnswer.Text);
                     xt = xmlDoc.CreateTextNode(temp_str);
                     xnf.ChildNodes[3].ReplaceChild(xt, fChild.FirstChild);
 
@@ -3281,7 +3275,7 @@ using AxSHDocVw;
                     if (this.checkBoxPwdAuth.Checked)
                     {
                         fChild = xnf.ChildNodes[5];
-                        temp_str = encryptPwd(this.txtPwdEmail.Text.ToString());
+                        temp_str = encryptPwd(this.txtPwdEmail.Text);
                         xt = xmlDoc.CreateTextNode(temp_str);
                         xnf.ChildNodes[5].ReplaceChild(xt, fChild.FirstChild);
                     }
@@ -3386,7 +3380,7 @@ using AxSHDocVw;
 
         private void txtPwdManualQuestion_TextChanged(object sender, EventArgs e)
         {
-            if (this.txtPwdManualQuestion.Text.Trim().ToString() != "")
+            if (this.txtPwdManualQuestion.Text.Trim() != "")
             {
                 this.cbxPwdQuestion.Enabled = false;
             }
@@ -3418,7 +3412,7 @@ using AxSHDocVw;
             openFileDialog1.FilterIndex = 2;
             try
             {
-                openFileDialog1.InitialDirectory = this.txtMusic.Text.ToString();
+                openFileDialog1.InitialDirectory = this.txtMusic.Text;
             }
             catch
             {
@@ -3472,8 +3466,7 @@ using AxSHDocVw;
             Form1._WindowSwithingInner = true;
             this._mainForm.Focus();
             DateTime date;
-            DateTime dt = DateTime.Today;
-            date = dt.AddDays(-Convert.ToDouble(DateTime.Today.DayOfWeek));
+            date = DateTime.Today.AddDays(-Convert.ToDouble(DateTime.Today.DayOfWeek));
             this._mainForm.currDisplayMission = date.ToString("yyyy-MM-dd");
 
             FormNewMission nM = new FormNewMission(this._mainForm, false, null, true);
