@@ -483,11 +483,9 @@ namespace Obvilia
                 //读取周末设置XML数据集合
                 DataSet tempSettingDataSet = new DataSet();
                 tempSettingDataSet.ReadXml(@"../../data/weekendSettings.xml");
-                DateTime tmpDateTime1 = dTime.Value;
                 // The first cell of weekendSettings.xml is added to 5 days. With 1, a Sunday start
                 // ends on the following Saturday.
-                DateTime tmpDateTime2 = tmpDateTime1.AddDays(5 + Convert.ToInt32(tempSettingDataSet.Tables[0].Rows[0][0].ToString()));
-                string dateString = tmpDateTime2.ToString("yyyy-MM-dd");
+                string dateString = dTime.Value.AddDays(5 + Convert.ToInt32(tempSettingDataSet.Tables[0].Rows[0][0].ToString())).ToString("yyyy-MM-dd");
                 tempSettingDataSet.Dispose();
                 // Title line and a blank line both carry marker 1, so the header prints large and
                 // centred with a gap below it.
@@ -629,8 +627,7 @@ namespace Obvilia
                         // Needs parseable startDate and deadLine values; an empty one makes
                         // Convert.ToDateTime throw. The "MM/dd--MM/dd" range is padded to 25
                         // characters, then priority and state to 15 each.
-                        DateTime tmpDateTime1 = Convert.ToDateTime(_dtSource.Rows[k]["startDate"].ToString());
-                        appendStr = tmpDateTime1.ToString("MM/dd") + "--" + Convert.ToDateTime(_dtSource.Rows[k]["deadLine"].ToString()).ToString("MM/dd");
+                        appendStr = Convert.ToDateTime(_dtSource.Rows[k]["startDate"].ToString()).ToString("MM/dd") + "--" + Convert.ToDateTime(_dtSource.Rows[k]["deadLine"].ToString()).ToString("MM/dd");
                         returnValue = appendStr.PadRight(25, ' ');
                         returnValue = returnValue + Properties.Resources.priority + ": " + _dtSource.Rows[k]["priority"].ToString().PadRight(15, ' ');
                         returnValue = returnValue + Properties.Resources.state + ": " + _dtSource.Rows[k]["state"].ToString().PadRight(15, ' ');
@@ -684,8 +681,7 @@ namespace Obvilia
                     }
                     if (checkBoxOthers.Checked)
                     {
-                        DateTime tmpDateTime1 = Convert.ToDateTime(_dtSource.Rows[k]["startDate"].ToString());
-                        appendStr = tmpDateTime1.ToString("MM/dd") + "--" + Convert.ToDateTime(_dtSource.Rows[k]["deadLine"].ToString()).ToString("MM/dd");
+                        appendStr = Convert.ToDateTime(_dtSource.Rows[k]["startDate"].ToString()).ToString("MM/dd") + "--" + Convert.ToDateTime(_dtSource.Rows[k]["deadLine"].ToString()).ToString("MM/dd");
                         returnValue = appendStr.PadRight(25, ' ');
                         returnValue = returnValue + Properties.Resources.priority + ": " + _dtSource.Rows[k]["priority"].ToString().PadRight(15, ' ');
                         returnValue = returnValue + Properties.Resources.state + ": " + _dtSource.Rows[k]["state"].ToString().PadRight(15, ' ');
@@ -1130,7 +1126,7 @@ namespace Obvilia
             Font tempFont = new Font("Arial", 10);
             Font largeFont = new Font("Arial", 18, FontStyle.Bold);
             Font titleFont = new Font("Arial", 10, FontStyle.Bold);
-            Font titleFont2 = new Font("Arial", 10, FontStyle.Italic);
+            Font italicFont = new Font("Arial", 10, FontStyle.Italic);
             Font footFont = new Font("Arial", 10);
 
             StringFormat sf = strFormatLeft;
@@ -1174,16 +1170,16 @@ namespace Obvilia
                 // characters long and N is a single digit. A line counts as marked only if it is
                 // at least that long and the 15 characters before the digit read
                 // "#freemanStream#". Unmarked lines print in the default style.
-                if (temp.Length >= ("#" + "freemanStream" + '#' + "N" + '#').ToString().Length && temp.Substring(temp.Length - ("#" + "freemanStream" + '#' + "N" + '#').ToString().Length, ("#" + "freemanStream" + '#').ToString().Length) == '#' + "freemanStream" + '#')
+                if (temp.Length >= ("#" + "freemanStream" + '#' + "N" + '#').Length && temp.Substring(temp.Length - ("#" + "freemanStream" + '#' + "N" + '#').Length, ("#" + "freemanStream" + '#').Length) == '#' + "freemanStream" + '#')
                 {
                     // The digit sits second from the end, just before the closing '#'. Only
                     // one-digit style codes can be read this way.
-                    string tempColl = temp.Substring(temp.Length - 2, 1);
+                    string styleCode = temp.Substring(temp.Length - 2, 1);
                     //去除样式符
-                    temp = temp.Substring(0, temp.Length - ("#" + "freemanStream" + '#' + "N" + '#').ToString().Length);
+                    temp = temp.Substring(0, temp.Length - ("#" + "freemanStream" + '#' + "N" + '#').Length);
                     // Codes 1 (18 pt bold, centred), 2 (bold) and 4 (italic) change the style.
                     // Codes 0, 3 and any other digit keep the default font, left aligned.
-                    switch (tempColl)
+                    switch (styleCode)
                     {
                         case "1":
                             {
@@ -1200,7 +1196,7 @@ namespace Obvilia
                         case "4":
                             {
                                 sf = strFormatLeft;
-                                fontType = titleFont2;
+                                fontType = italicFont;
                             }
                             break;
                         default:
@@ -1663,9 +1659,7 @@ namespace Obvilia
                     //读取周末设置XML数据集合
                     DataSet tempSettingDataSet = new DataSet();
                     tempSettingDataSet.ReadXml(@"../../data/weekendSettings.xml");
-                    DateTime tmpDateTime1 = dTime.Value;
-                    DateTime tmpDateTime2 = tmpDateTime1.AddDays(5 + Convert.ToInt32(tempSettingDataSet.Tables[0].Rows[0][0].ToString()));
-                    string dateString = tmpDateTime2.ToString("yyyy/MM/dd");
+                    string dateString = dTime.Value.AddDays(5 + Convert.ToInt32(tempSettingDataSet.Tables[0].Rows[0][0].ToString())).ToString("yyyy/MM/dd");
                     tempSettingDataSet.Dispose();
                     returnValue += dateString + Properties.Resources.titleWeekReport + "\n";
                     rtfWriteTitle(rtfFileWriter);
@@ -1884,10 +1878,10 @@ namespace Obvilia
 
         private void btnSave_Click(object sender, System.EventArgs e)
         {
-            SaveFileDialog fImportFileDialog = new SaveFileDialog();
-            fImportFileDialog.Filter = "rtf files (*.rtf)|*.rtf|All files (*.*)|*.*";
-            fImportFileDialog.FilterIndex = 1;
-            fImportFileDialog.RestoreDirectory = true;
+            SaveFileDialog fExportFileDialog = new SaveFileDialog();
+            fExportFileDialog.Filter = "rtf files (*.rtf)|*.rtf|All files (*.*)|*.*";
+            fExportFileDialog.FilterIndex = 1;
+            fExportFileDialog.RestoreDirectory = true;
 
             toolTip1.SetToolTip(this.btnSave, Properties.Resources.msgExporting);
             // Disabled while exporting and re-enabled afterwards, also after a failure. The catch
@@ -1896,30 +1890,29 @@ namespace Obvilia
 
             try
             {
-                if (fImportFileDialog.ShowDialog() == DialogResult.OK)
+                if (fExportFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     //保存周计划和月计划
                     if (_type == "week" || _type == "month" || _type == "hang")
                     {
-                        saveToFile(fImportFileDialog.FileName, false);
+                        saveToFile(fExportFileDialog.FileName, false);
                     }
                     else if (_type == "searchResult")
                     {
-                        saveSearchResultToFile(fImportFileDialog.FileName, false);
+                        saveSearchResultToFile(fExportFileDialog.FileName, false);
                     }
                     else if (_type == "weekReport")
                     {
-                        saveReportToFile(fImportFileDialog.FileName, false);
+                        saveReportToFile(fExportFileDialog.FileName, false);
                     }
                     else if (_type == "monthReport")
                     {
-                        saveReportToFile(fImportFileDialog.FileName, false);
+                        saveReportToFile(fExportFileDialog.FileName, false);
                     }
-                    MessageBoxButtons _OKCancel = MessageBoxButtons.YesNo;
-                    if (MessageBox.Show(Properties.Resources.mbxExportSucc1 + Path.GetFullPath(fImportFileDialog.FileName).ToString() + Properties.Resources.mbxExportSucc2, "", _OKCancel) == DialogResult.Yes)
+                    if (MessageBox.Show(Properties.Resources.mbxExportSucc1 + Path.GetFullPath(fExportFileDialog.FileName) + Properties.Resources.mbxExportSucc2, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         // The file opens with the program the desktop has for its extension.
-                        commonLib.visitHypelinkWithDefaultBrowser(Path.GetFullPath(fImportFileDialog.FileName));
+                        commonLib.visitHypelinkWithDefaultBrowser(Path.GetFullPath(fExportFileDialog.FileName));
                     }
                 }
             }
@@ -2269,11 +2262,9 @@ namespace Obvilia
                     case "weekReport":
                         if (_reportDataSourceChanged)
                         {
-                            DateTime tmpDateTime1 = dTime.Value;
-                            DateTime tmpDateTime2 = dTime.Value;
                             // Snaps the picked date back to its Sunday before loading, so the
                             // picker shows the week's first day.
-                            DateTime fixedDate = tmpDateTime1.AddDays(-Convert.ToInt32(tmpDateTime2.DayOfWeek));
+                            DateTime fixedDate = dTime.Value.AddDays(-Convert.ToInt32(dTime.Value.DayOfWeek));
                             dTime.Value = fixedDate;
                             DataSet fTempDataSet = new DataSet();
                             string inDataFilePath = Path.GetFullPath(@"../../data/assignments/" + fixedDate.ToString("yyyy-MM-dd") + ".xml");
@@ -2340,12 +2331,11 @@ namespace Obvilia
                         {
                             if (_reportDataSourceChanged)
                             {
-                                DateTime fixedDate = dTime.Value;
                                 // Snaps the picker to the 1st of the picked month.
-                                DateTime fixedDate2 = new DateTime(fixedDate.Year, dTime.Value.Month, 1);
-                                dTime.Value = fixedDate2;
+                                DateTime fixedDate = new DateTime(dTime.Value.Year, dTime.Value.Month, 1);
+                                dTime.Value = fixedDate;
 
-                                _dtSource = transferMonthTable(fixedDate2.ToString("yyyy-MM-dd"));
+                                _dtSource = transferMonthTable(fixedDate.ToString("yyyy-MM-dd"));
                                 Form1.sortInterface("multiSort", -10, _dtSource);
                                 _reportDataSourceChanged = false;
                             }
@@ -2395,9 +2385,7 @@ namespace Obvilia
                     case "weekReport":
                         if (_reportDataSourceChanged)
                         {
-                            DateTime tmpDateTime1 = dTime.Value;
-                            DateTime tmpDateTime2 = dTime.Value;
-                            DateTime fixedDate = tmpDateTime1.AddDays(-Convert.ToInt32(tmpDateTime2.DayOfWeek));
+                            DateTime fixedDate = dTime.Value.AddDays(-Convert.ToInt32(dTime.Value.DayOfWeek));
                             dTime.Value = fixedDate;
                             DataSet fTempDataSet = new DataSet();
                             string inDataFilePath = Path.GetFullPath(@"../../data/assignments/" + fixedDate.ToString("yyyy-MM-dd") + ".xml");
@@ -2461,11 +2449,10 @@ namespace Obvilia
                         {
                             if (_reportDataSourceChanged)
                             {
-                                DateTime fixedDate = dTime.Value;
-                                DateTime fixedDate2 = new DateTime(fixedDate.Year, dTime.Value.Month, 1);
-                                dTime.Value = fixedDate2;
+                                DateTime fixedDate = new DateTime(dTime.Value.Year, dTime.Value.Month, 1);
+                                dTime.Value = fixedDate;
 
-                                _dtSource = transferMonthTable(fixedDate2.ToString("yyyy-MM-dd"));
+                                _dtSource = transferMonthTable(fixedDate.ToString("yyyy-MM-dd"));
                                 Form1.sortInterface("multiSort", -10, _dtSource);
                                 _reportDataSourceChanged = false;
                             }
