@@ -838,13 +838,13 @@ namespace Obvilia
 
             DataSet _dsPri = new DataSet();
             _dsPri.ReadXml("../../data/priority.xml");
-            int _btnTypeCount;
-            _btnTypeCount = _dsPri.Tables[0].Rows.Count;
-            this._mainForm.radButtonPriority = new RadioButton[_btnTypeCount];
+            int _btnPriCount;
+            _btnPriCount = _dsPri.Tables[0].Rows.Count;
+            this._mainForm.radButtonPriority = new RadioButton[_btnPriCount];
 
             //初始化任务优先级座标
             int X; int Y;
-            for (int i = 0; i < _btnTypeCount; i++)
+            for (int i = 0; i < _btnPriCount; i++)
             {
                 X = 0; Y = 5;
 
@@ -931,11 +931,11 @@ namespace Obvilia
                         // parents.
                         if (_ds.Tables[0].Rows[i]["parentId"].ToString() == "null" && _ds.Tables[0].Rows[i]["id"].ToString() != this._mainForm.currDealId)
                         {
-                            DateTime _date1 = Convert.ToDateTime(_ds.Tables[0].Rows[i]["startDate"].ToString());
-                            DateTime _date2 = Convert.ToDateTime(_ds.Tables[0].Rows[i]["deadLine"].ToString());
+                            DateTime _startDate = Convert.ToDateTime(_ds.Tables[0].Rows[i]["startDate"].ToString());
+                            DateTime _deadline = Convert.ToDateTime(_ds.Tables[0].Rows[i]["deadLine"].ToString());
                             // The display form is "M/D--M/D:  title". A text over 103 characters
                             // is cut to 100 plus "...", so 110 characters become 103.
-                            string _title = _date1.Month.ToString() + "/" + _date1.Day.ToString() + "--" + _date2.Month.ToString() + "/" + _date2.Day.ToString() + ":  " + _ds.Tables[0].Rows[i]["title"].ToString();
+                            string _title = _startDate.Month.ToString() + "/" + _startDate.Day.ToString() + "--" + _deadline.Month.ToString() + "/" + _deadline.Day.ToString() + ":  " + _ds.Tables[0].Rows[i]["title"].ToString();
                             if (_title.Length > 103)
                             {
                                 _title = _title.Substring(0, 100) + "...";
@@ -984,20 +984,20 @@ namespace Obvilia
                 _ds.ReadXml(path);
                 XmlElement _xmlMission = _xmlDoc.CreateElement("", "missions", "");
                 //source
-                XmlElement _xmlTitle = _xmlDoc.CreateElement("", "source", "");
+                XmlElement _xmlElement = _xmlDoc.CreateElement("", "source", "");
                 XmlText _xmlText = _xmlDoc.CreateTextNode(fileName + "/" + quickMissionId);
-                _xmlTitle.AppendChild(_xmlText);
-                _xmlMission.AppendChild(_xmlTitle);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //title
-                _xmlTitle = _xmlDoc.CreateElement("", "title", "");
+                _xmlElement = _xmlDoc.CreateElement("", "title", "");
                 _xmlText = _xmlDoc.CreateTextNode(this.txtTitle.Text.ToString());
-                _xmlTitle.AppendChild(_xmlText);
-                _xmlMission.AppendChild(_xmlTitle);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //frequency
-                _xmlTitle = _xmlDoc.CreateElement("", "frequency", "");
+                _xmlElement = _xmlDoc.CreateElement("", "frequency", "");
                 _xmlText = _xmlDoc.CreateTextNode("0");
-                _xmlTitle.AppendChild(_xmlText);
-                _xmlMission.AppendChild(_xmlTitle);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //privacy
                 string _currPrivacy;
                 if (this.radBtnPersonalAffair.Checked)
@@ -1008,25 +1008,25 @@ namespace Obvilia
                 {
                     _currPrivacy = "work";
                 }
-                _xmlTitle = _xmlDoc.CreateElement("", "privacy", "");
+                _xmlElement = _xmlDoc.CreateElement("", "privacy", "");
                 _xmlText = _xmlDoc.CreateTextNode(_currPrivacy);
-                _xmlTitle.AppendChild(_xmlText);
-                _xmlMission.AppendChild(_xmlTitle);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //类别
-                _xmlTitle = _xmlDoc.CreateElement("", "type", "");
+                _xmlElement = _xmlDoc.CreateElement("", "type", "");
                 _xmlText = _xmlDoc.CreateTextNode(this.getSelectedControl(this._mainForm.radButtonType).Text.ToString());
-                _xmlTitle.AppendChild(_xmlText);
-                _xmlMission.AppendChild(_xmlTitle);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //优先权
-                _xmlTitle = _xmlDoc.CreateElement("", "priority", "");
+                _xmlElement = _xmlDoc.CreateElement("", "priority", "");
                 _xmlText = _xmlDoc.CreateTextNode(this.getSelectedControl(this._mainForm.radButtonPriority).Text.ToString());
-                _xmlTitle.AppendChild(_xmlText);
-                _xmlMission.AppendChild(_xmlTitle);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //状态
-                _xmlTitle = _xmlDoc.CreateElement("", "state", "");
+                _xmlElement = _xmlDoc.CreateElement("", "state", "");
                 _xmlText = _xmlDoc.CreateTextNode(this.cbxInsertState.SelectedValue.ToString());
-                _xmlTitle.AppendChild(_xmlText);
-                _xmlMission.AppendChild(_xmlTitle);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 _xmlDoc.DocumentElement.AppendChild(_xmlMission);
                 _xmlDoc.Save("../../data/quickMissions.xml");
             }
@@ -1104,8 +1104,8 @@ namespace Obvilia
             _xmlDoc.Load("../../data/repeatMissions.xml");
             // Repeat entries are keyed by "fileName/id". The entry is added when missing and
             // updated in place when it exists.
-            string _currId = "descendant::missions[id='" + currId + "']";
-            XmlNode _oriDataK1 = _xmlDoc.SelectSingleNode(_currId);
+            string _xPath = "descendant::missions[id='" + currId + "']";
+            XmlNode _oriData = _xmlDoc.SelectSingleNode(_xPath);
             string _currPrivacy;
             if (this.radBtnPersonalAffair.Checked)
             {
@@ -1115,56 +1115,56 @@ namespace Obvilia
             {
                 _currPrivacy = "work";
             }
-            if (_oriDataK1 == null)//判断此文档的XML节点是否存在   id查找第一行时也可以使用
+            if (_oriData == null)//判断此文档的XML节点是否存在   id查找第一行时也可以使用
             {
                 //id
-                XmlElement _ModMissions = _xmlDoc.CreateElement("", "missions", "");
-                XmlElement _xmlV1 = _xmlDoc.CreateElement("", "id", "");
-                XmlText _xmlT2 = _xmlDoc.CreateTextNode(currId);
-                _xmlV1.AppendChild(_xmlT2);
-                _ModMissions.AppendChild(_xmlV1);
+                XmlElement _xmlMission = _xmlDoc.CreateElement("", "missions", "");
+                XmlElement _xmlElement = _xmlDoc.CreateElement("", "id", "");
+                XmlText _xmlText = _xmlDoc.CreateTextNode(currId);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //parentid
-                _xmlV1 = _xmlDoc.CreateElement("", "parentId", "");
-                _xmlT2 = _xmlDoc.CreateTextNode(parentid);
-                _xmlV1.AppendChild(_xmlT2);
-                _ModMissions.AppendChild(_xmlV1);
+                _xmlElement = _xmlDoc.CreateElement("", "parentId", "");
+                _xmlText = _xmlDoc.CreateTextNode(parentid);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //标题
-                _xmlV1 = _xmlDoc.CreateElement("", "title", "");
-                _xmlT2 = _xmlDoc.CreateTextNode(title);
-                _xmlV1.AppendChild(_xmlT2);
-                _ModMissions.AppendChild(_xmlV1);
+                _xmlElement = _xmlDoc.CreateElement("", "title", "");
+                _xmlText = _xmlDoc.CreateTextNode(title);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //内容******************此处的事件非修改过的可以修改
-                _xmlV1 = _xmlDoc.CreateElement("", "content", "");
-                _xmlT2 = _xmlDoc.CreateTextNode(content);
-                _xmlV1.AppendChild(_xmlT2);
-                _ModMissions.AppendChild(_xmlV1);
+                _xmlElement = _xmlDoc.CreateElement("", "content", "");
+                _xmlText = _xmlDoc.CreateTextNode(content);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //优先权名称
-                _xmlV1 = _xmlDoc.CreateElement("", "priorityName", "");
-                _xmlT2 = _xmlDoc.CreateTextNode(priName);
-                _xmlV1.AppendChild(_xmlT2);
-                _ModMissions.AppendChild(_xmlV1);
+                _xmlElement = _xmlDoc.CreateElement("", "priorityName", "");
+                _xmlText = _xmlDoc.CreateTextNode(priName);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //优先权值
-                _xmlV1 = _xmlDoc.CreateElement("", "priorityValue", "");
-                _xmlT2 = _xmlDoc.CreateTextNode(priValue);
-                _xmlV1.AppendChild(_xmlT2);
-                _ModMissions.AppendChild(_xmlV1);
+                _xmlElement = _xmlDoc.CreateElement("", "priorityValue", "");
+                _xmlText = _xmlDoc.CreateTextNode(priValue);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //类型
-                _xmlV1 = _xmlDoc.CreateElement("", "missionType", "");
-                _xmlT2 = _xmlDoc.CreateTextNode(missionType);
-                _xmlV1.AppendChild(_xmlT2);
-                _ModMissions.AppendChild(_xmlV1);
+                _xmlElement = _xmlDoc.CreateElement("", "missionType", "");
+                _xmlText = _xmlDoc.CreateTextNode(missionType);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //重复类型
-                _xmlV1 = _xmlDoc.CreateElement("", "repeatType", "");
-                _xmlT2 = _xmlDoc.CreateTextNode(repeatType);
-                _xmlV1.AppendChild(_xmlT2);
-                _ModMissions.AppendChild(_xmlV1);
+                _xmlElement = _xmlDoc.CreateElement("", "repeatType", "");
+                _xmlText = _xmlDoc.CreateTextNode(repeatType);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //私密性
-                _xmlV1 = _xmlDoc.CreateElement("", "privacy", "");
-                _xmlT2 = _xmlDoc.CreateTextNode(_currPrivacy);
-                _xmlV1.AppendChild(_xmlT2);
-                _ModMissions.AppendChild(_xmlV1);
+                _xmlElement = _xmlDoc.CreateElement("", "privacy", "");
+                _xmlText = _xmlDoc.CreateTextNode(_currPrivacy);
+                _xmlElement.AppendChild(_xmlText);
+                _xmlMission.AppendChild(_xmlElement);
                 //保存
-                _xmlDoc.DocumentElement.AppendChild(_ModMissions);
+                _xmlDoc.DocumentElement.AppendChild(_xmlMission);
                 _xmlDoc.Save("../../data/repeatMissions.xml");
             }
             else
@@ -1173,14 +1173,14 @@ namespace Obvilia
                 // 2 title, 3 content, 4 priorityName, 5 priorityValue, 6 missionType, 7
                 // repeatType, 8 privacy. Changing that order breaks these updates for entries
                 // already on disk.
-                _oriDataK1.ChildNodes[1].InnerText = parentid;//父id
-                _oriDataK1.ChildNodes[2].InnerText = title;//标题
-                _oriDataK1.ChildNodes[3].InnerText = content;//内容
-                _oriDataK1.ChildNodes[4].InnerText = priName;//优先权名称
-                _oriDataK1.ChildNodes[5].InnerText = priValue;//优先权值
-                _oriDataK1.ChildNodes[6].InnerText = missionType;//类型
-                _oriDataK1.ChildNodes[7].InnerText = repeatType;//重复类型
-                _oriDataK1.ChildNodes[8].InnerText = _currPrivacy;//私密性
+                _oriData.ChildNodes[1].InnerText = parentid;//父id
+                _oriData.ChildNodes[2].InnerText = title;//标题
+                _oriData.ChildNodes[3].InnerText = content;//内容
+                _oriData.ChildNodes[4].InnerText = priName;//优先权名称
+                _oriData.ChildNodes[5].InnerText = priValue;//优先权值
+                _oriData.ChildNodes[6].InnerText = missionType;//类型
+                _oriData.ChildNodes[7].InnerText = repeatType;//重复类型
+                _oriData.ChildNodes[8].InnerText = _currPrivacy;//私密性
                 _xmlDoc.Save("../../data/repeatMissions.xml");
             }
         }
@@ -1334,16 +1334,16 @@ namespace Obvilia
                     }
             }
             //若更改私密性，则要改变文档中为此任务父任务的任务项的私密性。
-            string _Status;
+            string _selPrivacy;
             if (this.radBtnPersonalAffair.Checked)
             {
-                _Status = "personal";
+                _selPrivacy = "personal";
             }
             else
             {
-                _Status = "work";
+                _selPrivacy = "work";
             }
-            if (_oriDataStatus.ChildNodes[10].FirstChild.Value.ToString() != _Status)
+            if (_oriDataStatus.ChildNodes[10].FirstChild.Value.ToString() != _selPrivacy)
             {
                 // Only a top-level task passes a privacy change down. Its direct children are
                 // found by parentId (index 1) equal to this task's id (index 0).
@@ -1355,7 +1355,7 @@ namespace Obvilia
                         //关键2
                         if (_xmlNodeList[_xmlNodeListIndexStatus].ChildNodes[1].FirstChild.Value.ToString() == _oriDataStatus.ChildNodes[0].FirstChild.Value.ToString())
                         {
-                            _xmlNodeList[_xmlNodeListIndexStatus].ChildNodes[10].ReplaceChild(_xmlDocStatus.CreateTextNode(_Status), _xmlNodeList[_xmlNodeListIndexStatus].ChildNodes[10].FirstChild);
+                            _xmlNodeList[_xmlNodeListIndexStatus].ChildNodes[10].ReplaceChild(_xmlDocStatus.CreateTextNode(_selPrivacy), _xmlNodeList[_xmlNodeListIndexStatus].ChildNodes[10].FirstChild);
                         }
                     }
                 }
@@ -1416,11 +1416,10 @@ namespace Obvilia
             string _alertTime = "null";
             if (this.checkBoxReminder.Checked)
             {
-                DateTime _newRemindDate = this.dTimeReminderDate.Value;
                 // Year, month and day come from the picker, hour and minute from the two spinners,
                 // and seconds are 0. ToOADate gives days as a double, so 09:30 adds a fraction of
                 // 9.5 / 24 = 0.395833. The constructor reads the value back with FromOADate.
-                DateTime _alertDtm = new DateTime(_newRemindDate.Year, dTimeReminderDate.Value.Month, dTimeReminderDate.Value.Day, Convert.ToInt32(this.numericReminderHour.Value), Convert.ToInt32(this.numericRemindMin.Value), 0);
+                DateTime _alertDtm = new DateTime(dTimeReminderDate.Value.Year, dTimeReminderDate.Value.Month, dTimeReminderDate.Value.Day, Convert.ToInt32(this.numericReminderHour.Value), Convert.ToInt32(this.numericRemindMin.Value), 0);
                 _alertTime = _alertDtm.ToOADate().ToString();
             }
             _oriDataStatus.ChildNodes[11].ReplaceChild(_xmlDocStatus.CreateTextNode(_alertTime), _oriDataStatus.ChildNodes[11].FirstChild);

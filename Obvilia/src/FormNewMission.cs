@@ -64,12 +64,12 @@ namespace Obvilia
             // Must follow initMissionState, which binds the data source that SelectedValue looks
             // up.
             cbxInsertState.SelectedValue = Properties.Resources.stateUnfinished;
-            DateTime dTmp = Convert.ToDateTime(mainForm.currDisplayMission);
+            DateTime displayDate = Convert.ToDateTime(mainForm.currDisplayMission);
             // All data paths are relative to the process's current directory. Assignment files are
             // named by the displayed date, "yyyy-MM-dd".
             String strPath = "../../data/assignments/" + mainForm.currDisplayMission + ".xml";
             loadMainMissions(strPath);
-            DateTime dTmp2;
+            DateTime deadline;
             DataSet dsWeekend = new DataSet();
             dsWeekend.ReadXml("../../data/weekendSettings.xml");
             // The first cell of the first row must hold an integer, or Convert.ToInt32 throws.
@@ -78,24 +78,24 @@ namespace Obvilia
             {
                 // The default deadline is the displayed date plus 5 plus weekendIndex days, but
                 // never before today. With weekendIndex 1 it is six days after the displayed date.
-                DateTime minFinTime = dTmp.AddDays(5 + Convert.ToInt32(weekendIndex));
+                DateTime minFinTime = displayDate.AddDays(5 + Convert.ToInt32(weekendIndex));
                 if (DateTime.Today > minFinTime)
                 {
-                    dTmp2 = DateTime.Today;
+                    deadline = DateTime.Today;
                 }
                 else
                 {
-                    dTmp2 = minFinTime;
+                    deadline = minFinTime;
                 }
             }
             else
             {
                 // When checked, the next week's 7 days are added and weekendIndex counts twice.
                 // With weekendIndex 1 that is 7 + 5 + 2 = 14 days.
-                dTmp2 = dTmp.AddDays(7 + 5 + Convert.ToInt32(weekendIndex) * 2);
+                deadline = displayDate.AddDays(7 + 5 + Convert.ToInt32(weekendIndex) * 2);
             }
-            dTimeDeadline.Value = dTmp2;
-            dTimeReminderDate.Value = dTmp2;
+            dTimeDeadline.Value = deadline;
+            dTimeReminderDate.Value = deadline;
             if (directAddSubMissions&&drMainMission!=null)
             {
                 this.Text = Properties.Resources.addSubMission;
@@ -262,7 +262,7 @@ namespace Obvilia
                 }
                 else
                 {
-                    _mainForm.radButtonType[i].Location = new Point(_mainForm.radButtonType[i - 1].Location.X + _mainForm.radButtonType[i - 1].Size.Width + 10, (int)_mainForm.radButtonType[i - 1].Location.Y);
+                    _mainForm.radButtonType[i].Location = new Point(_mainForm.radButtonType[i - 1].Location.X + _mainForm.radButtonType[i - 1].Size.Width + 10, _mainForm.radButtonType[i - 1].Location.Y);
 
                     // Only one wrap is possible. Later buttons copy the previous Y, and once it is
                     // 20 this test never moves them again.
@@ -323,7 +323,7 @@ namespace Obvilia
                 }
                 else
                 {
-                    _mainForm.radButtonPriority[i].Location = new Point(_mainForm.radButtonPriority[i - 1].Location.X + _mainForm.radButtonPriority[i - 1].Size.Width + 10, (int)_mainForm.radButtonPriority[i - 1].Location.Y);
+                    _mainForm.radButtonPriority[i].Location = new Point(_mainForm.radButtonPriority[i - 1].Location.X + _mainForm.radButtonPriority[i - 1].Size.Width + 10, _mainForm.radButtonPriority[i - 1].Location.Y);
                 }
             }
         }
@@ -418,12 +418,12 @@ namespace Obvilia
                 _mainForm.dGridHangChanged = true;
                 _mainForm.dGridMonthChanged = true;
                 _mainForm.dGridWeekChanged = true;
-                DateTime dTmp = Convert.ToDateTime(_mainForm.currDisplayMission);
+                DateTime displayDate = Convert.ToDateTime(_mainForm.currDisplayMission);
 
-                String strTmp = dTmp.ToString("yyyy-MM-dd");
-                String path = "../../data/assignments/" + strTmp + ".xml";
+                String fileName = displayDate.ToString("yyyy-MM-dd");
+                String path = "../../data/assignments/" + fileName + ".xml";
 
-                insertMission(strTmp, path);
+                insertMission(fileName, path);
                 _mainForm.menuItem6_Click(new Object(), new EventArgs());
 
             }
@@ -435,11 +435,11 @@ namespace Obvilia
                 _mainForm.dGridHangChanged = true;
                 _mainForm.dGridMonthChanged = true;
                 _mainForm.dGridWeekChanged = true;
-                DateTime dTmp = Convert.ToDateTime(_mainForm.currDisplayMission);
+                DateTime displayDate = Convert.ToDateTime(_mainForm.currDisplayMission);
 
-                String strTmp = dTmp.ToString("yyyy-MM-dd");
-                String path = "../../data/assignments/" + strTmp + ".xml";
-                insertMission(strTmp, path);
+                String fileName = displayDate.ToString("yyyy-MM-dd");
+                String path = "../../data/assignments/" + fileName + ".xml";
+                insertMission(fileName, path);
                 _mainForm.menuItem6_Click(new Object(), new EventArgs());
                 //update repeat mission config
                 if (_mainForm._configFormState)
@@ -485,11 +485,10 @@ namespace Obvilia
             String reminderDate = "null"; 
             if (checkBoxReminder.Checked)
             {
-                DateTime remindDateTmp = dTimeReminderDate.Value;
                 // Date from the picker, time from the two spinners, seconds 0. It is stored as an
                 // OLE Automation date string, for example 9:30 adds 0.395833… to the day number.
                 // The text "null" means no reminder.
-                DateTime remindDate = new DateTime(remindDateTmp.Year, dTimeReminderDate.Value.Month, dTimeReminderDate.Value.Day, Convert.ToInt32(numericReminderHour.Value), Convert.ToInt32(numericRemindMin.Value), 0);
+                DateTime remindDate = new DateTime(dTimeReminderDate.Value.Year, dTimeReminderDate.Value.Month, dTimeReminderDate.Value.Day, Convert.ToInt32(numericReminderHour.Value), Convert.ToInt32(numericRemindMin.Value), 0);
                 reminderDate = remindDate.ToOADate().ToString();
             }
             String parentId;
@@ -764,38 +763,38 @@ namespace Obvilia
 
         private void cbxNextWeekMission_CheckedChanged(object sender, EventArgs e)
         {
-            DateTime dTmp = Convert.ToDateTime(_mainForm.currDisplayMission);
+            DateTime displayDate = Convert.ToDateTime(_mainForm.currDisplayMission);
             if (cbxNextWeekMission.Checked)
             {
                 
-                dTmp = dTmp.AddDays(7);
+                displayDate = displayDate.AddDays(7);
             }
             else
             {
-                dTmp = dTmp.AddDays(-7);
+                displayDate = displayDate.AddDays(-7);
             }
             // This changes the main form's shared date, so unchecking must shift it back by the
             // same 7 days. Tasks are then saved into the file for the shifted week.
-            _mainForm.currDisplayMission = dTmp.ToString("yyyy-MM-dd");
+            _mainForm.currDisplayMission = displayDate.ToString("yyyy-MM-dd");
             String path = "../../data/assignments/" + _mainForm.currDisplayMission + ".xml";
             // A week without a file may have disabled the sub-mission box; the other week is
             // tried anew when the box is checked.
             checkBoxSubMission.Enabled = true;
             loadMainMissions(path);
-            DateTime dTmp2;
+            DateTime deadline;
             DataSet dsWeekend = new DataSet();
             dsWeekend.ReadXml("../../data/weekendSettings.xml");
             String weekendIndex = (dsWeekend.Tables[0].Rows[0][0]).ToString();
-            DateTime minFinTime = dTmp.AddDays(5 + Convert.ToInt32(weekendIndex));
+            DateTime minFinTime = displayDate.AddDays(5 + Convert.ToInt32(weekendIndex));
             if (DateTime.Today > minFinTime)
             {
-                dTmp2 = DateTime.Today;
+                deadline = DateTime.Today;
             }
             else
             {
-                dTmp2 = minFinTime;
+                deadline = minFinTime;
             }
-            dTimeDeadline.Value = dTmp2;
+            dTimeDeadline.Value = deadline;
             // Reloads the parent list again for the shifted week's file.
             if (checkBoxSubMission.Checked)
             {
@@ -822,11 +821,11 @@ namespace Obvilia
                 MessageBox.Show(Properties.Resources.mbxSelectMonthRepeatMission);
                 return;
             }
-            MessageBoxButtons result = MessageBoxButtons.YesNo;
+            MessageBoxButtons messButton = MessageBoxButtons.YesNo;
             // Answering No skips the save, but the field reset below still runs.
             if (DateTime.Today > dTimeDeadline.Value)
             {
-                if (MessageBox.Show(Properties.Resources.mbxLaterDeadline, "", result) == DialogResult.Yes)
+                if (MessageBox.Show(Properties.Resources.mbxLaterDeadline, "", messButton) == DialogResult.Yes)
                 {
                     newTaskSeri(0);
                 }
@@ -870,12 +869,12 @@ namespace Obvilia
                 MessageBox.Show(Properties.Resources.mbxSelectMonthRepeatMission);
                 return;
             }
-            MessageBoxButtons result = MessageBoxButtons.YesNo;
+            MessageBoxButtons messButton = MessageBoxButtons.YesNo;
 
             // Answering No skips the save, but the dialog still closes.
             if (DateTime.Today > dTimeDeadline.Value)
             {
-                if (MessageBox.Show(Properties.Resources.mbxLaterDeadline, "", result) == DialogResult.Yes)
+                if (MessageBox.Show(Properties.Resources.mbxLaterDeadline, "", messButton) == DialogResult.Yes)
                 {
                     newTaskSeri(1);
                 }
@@ -945,8 +944,7 @@ namespace Obvilia
 
         private void linkLblAffairTypeExpain_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FormDifferPrivacy diffPri = new FormDifferPrivacy();
-            diffPri.ShowDialog();
+            new FormDifferPrivacy().ShowDialog();
         }
         #region Windows Form Designer generated code
 
