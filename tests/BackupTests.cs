@@ -53,7 +53,7 @@ namespace Obvilia.Tests
         [InlineData("ExportAllToolStripMenuItem_Click", "%", "Obvilia config files and assignments files patch by Bluefield Labs", "mbxSuccExportAll")]
         [InlineData("ExportDataToolStripMenuItem_Click", "$", "Obvilia assignment files patch by Bluefield Labs", "mbxSuccExportData")]
         [InlineData("ExportConfigToolStripMenuItem_Click", "#", "Obvilia config files patch by Bluefield Labs", "mbxSuccExportConfig")]
-        public void ExportWritesTheEntriesTheImportReads(string handler, string identifier, string resrCodeStr, string succKey)
+        public void ExportWritesTheEntriesTheImportReads(string handler, string identifier, string signatureStr, string succKey)
         {
             string root = TestEnv.FreshCopy();
             Form1 form = TestEnv.StartForm1();
@@ -90,9 +90,9 @@ namespace Obvilia.Tests
                     byte[] byteData = new byte[1];
                     fs.Read(byteData, 0, 1);
                     Assert.Equal(identifier, Encoding.Default.GetString(byteData));
-                    byteData = new byte[resrCodeStr.Length];
-                    fs.Read(byteData, 0, resrCodeStr.Length);
-                    Assert.Equal(resrCodeStr, Encoding.Default.GetString(byteData));
+                    byteData = new byte[signatureStr.Length];
+                    fs.Read(byteData, 0, signatureStr.Length);
+                    Assert.Equal(signatureStr, Encoding.Default.GetString(byteData));
 
                     byte[] tmpContentBuffer = new byte[blockSize];
                     long[] offsets = null;

@@ -36,7 +36,7 @@ namespace Obvilia
 
         //备份文件: 标识符, 校验串, 偏移头 "#@个数@#偏移#...#", 然后每个文件 blockID+文件名+blockID+内容.
         //导入时偏移加上头的长度即文件中的位置, 所以记下的偏移从标识符和校验串之后算起.
-        private void exportBackup(string identifier, string resrCodeStr, bool withConfig, bool withData
+        private void exportBackup(string identifier, string signatureStr, bool withConfig, bool withData
             , string succMsg, string failMsg)
         {
             saveFileDialog1.Filter = "obvilia backup files (*.cadr)|*.cadr";
@@ -74,7 +74,7 @@ namespace Obvilia
                 }
 
                 string head = "#@" + (fileNames.Count + 1) + "@#";
-                long offset = Encoding.Default.GetByteCount(identifier + resrCodeStr);
+                long offset = Encoding.Default.GetByteCount(identifier + signatureStr);
                 head = head + offset + "#";
                 for (int i = 0; i < fileNames.Count; i++)
                 {
@@ -86,7 +86,7 @@ namespace Obvilia
                 FileStream fs = File.Create(saveFileDialog1.FileName);
                 try
                 {
-                    byte[] byteData = Encoding.Default.GetBytes(identifier + resrCodeStr + head);
+                    byte[] byteData = Encoding.Default.GetBytes(identifier + signatureStr + head);
                     fs.Write(byteData, 0, byteData.Length);
                     byte[] tmpContentBuffer = new byte[_blockSize];
                     for (int i = 0; i < fileNames.Count; i++)

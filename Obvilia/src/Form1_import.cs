@@ -175,14 +175,14 @@ namespace Obvilia
 
                     if (identifier == "#")
                     {
-                        string resrCodeStr = "Obvilia config files patch by Bluefield Labs";
+                        string signatureStr = "Obvilia config files patch by Bluefield Labs";
                         // The signature is compared byte for byte. Its length in bytes equals its
                         // character count only because Encoding.Default encodes these ASCII
                         // characters one byte each.
-                        byteData = new byte[resrCodeStr.Length];
-                        fs.Read(byteData, 0, resrCodeStr.Length);
-                        string resrCode = Encoding.Default.GetString(byteData);
-                        if (resrCode != resrCodeStr)
+                        byteData = new byte[signatureStr.Length];
+                        fs.Read(byteData, 0, signatureStr.Length);
+                        string signature = Encoding.Default.GetString(byteData);
+                        if (signature != signatureStr)
                         {
                             _WindowSwitchingInnner = true;
                             MessageBox.Show(Resources.mbxErrorFileFormat);
@@ -360,11 +360,11 @@ namespace Obvilia
                     }
                     else if (identifier == "$")
                     {
-                        string resrCodeStr = "Obvilia assignment files patch by Bluefield Labs";
-                        byteData = new byte[resrCodeStr.Length];
-                        fs.Read(byteData, 0, resrCodeStr.Length);
-                        string resrCode = Encoding.Default.GetString(byteData);
-                        if (resrCode != resrCodeStr)
+                        string signatureStr = "Obvilia assignment files patch by Bluefield Labs";
+                        byteData = new byte[signatureStr.Length];
+                        fs.Read(byteData, 0, signatureStr.Length);
+                        string signature = Encoding.Default.GetString(byteData);
+                        if (signature != signatureStr)
                         {
                             _WindowSwitchingInnner = true;
                             MessageBox.Show(Resources.mbxErrorFileFormat);
@@ -506,11 +506,11 @@ namespace Obvilia
                     }
                     else if (identifier == "%")
                     {
-                        string resrCodeStr = "Obvilia config files and assignments files patch by Bluefield Labs";
-                        byteData = new byte[resrCodeStr.Length];
-                        fs.Read(byteData, 0, resrCodeStr.Length);
-                        string resrCode = Encoding.Default.GetString(byteData);
-                        if (resrCode != resrCodeStr)
+                        string signatureStr = "Obvilia config files and assignments files patch by Bluefield Labs";
+                        byteData = new byte[signatureStr.Length];
+                        fs.Read(byteData, 0, signatureStr.Length);
+                        string signature = Encoding.Default.GetString(byteData);
+                        if (signature != signatureStr)
                         {
                             _WindowSwitchingInnner = true;
                             MessageBox.Show(Resources.mbxErrorFileFormat);
