@@ -34,8 +34,7 @@ namespace Obvilia
             // The cast assumes the grid is always bound through a DataView. Row indexes from the
             // hit test are used directly against the underlying table, so they only line up while
             // the view is unsorted and unfiltered relative to the table.
-            DataView dataView = (DataView)dGrid.DataSource;
-            DataTable dataTable = dataView.Table;
+            DataTable dataTable = ((DataView)dGrid.DataSource).Table;
             DataGrid.HitTestInfo myHitTest = dGrid.HitTest(e.X, e.Y);
             if (myHitTest.Type == DataGrid.HitTestType.Cell)
             {
@@ -218,12 +217,11 @@ namespace Obvilia
         /// </summary>
         private void dGridMonth_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            DataView dataView = (DataView)dGridMonth.DataSource;
-            DataTable dataTable = dataView.Table;
+            DataTable dataTable = ((DataView)dGridMonth.DataSource).Table;
             DataGrid.HitTestInfo myHitTest = dGridMonth.HitTest(e.X, e.Y);
             if (myHitTest.Type == DataGrid.HitTestType.Cell)
             {
-                if (_lastDGridMoneySelectedNum != myHitTest.Row)
+                if (_lastDGridMonthSelectedNum != myHitTest.Row)
                 {
                     DataGridTimePickerColumn deadLineColumn = (DataGridTimePickerColumn)dGridMonth.TableStyles[0].GridColumnStyles["deadLine"];
                     if (!deadLineColumn.selPanelDisplayed)
@@ -231,20 +229,19 @@ namespace Obvilia
                         // This is the same guard as in the week grid: -1 means no row is
                         // highlighted, and rows that no longer exist in the table are not
                         // unselected.
-                        if (_lastDGridMoneySelectedNum != -1 && _lastDGridMoneySelectedNum < dataTable.Rows.Count)
+                        if (_lastDGridMonthSelectedNum != -1 && _lastDGridMonthSelectedNum < dataTable.Rows.Count)
                         {
-                            dGridMonth.UnSelect(_lastDGridMoneySelectedNum);
+                            dGridMonth.UnSelect(_lastDGridMonthSelectedNum);
                         }
                         dGridMonth.Select(myHitTest.Row);
-                        _lastDGridMoneySelectedNum = myHitTest.Row;
+                        _lastDGridMonthSelectedNum = myHitTest.Row;
                     }
                 }
             }
         }
         private void dGridHang_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            DataView dataView = (DataView)dGridHang.DataSource;
-            DataTable dataTable = dataView.Table;
+            DataTable dataTable = ((DataView)dGridHang.DataSource).Table;
             DataGrid.HitTestInfo myHitTest = dGridHang.HitTest(e.X, e.Y);
             if (myHitTest.Type == DataGrid.HitTestType.Cell)
             {
@@ -303,8 +300,7 @@ namespace Obvilia
                 loadDataGrid(dataTable);
                 string startCurrDtStr = startCurrDt.ToString("yyyy-MM-dd");
                 currDisplayMission = startCurrDtStr;
-                string missionFilePath = "../../data/assignments/" + startCurrDtStr + @".xml";
-                LoadMissionData(missionFilePath, dataTable);
+                LoadMissionData("../../data/assignments/" + startCurrDtStr + @".xml", dataTable);
                 sortInterface("singleSort", cbxSortMode.SelectedIndex, dataTable);
                 dGridWeekChanged = true;
                 dGridHangChanged = true;

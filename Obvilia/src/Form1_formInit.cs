@@ -24,7 +24,7 @@ namespace Obvilia
         private DateTime lastAdsTime = DateTime.Now;
         public string _connStr = "";
         public int _lastSelectedRowNum = -1;
-        public int _lastDGridMoneySelectedNum = -1;
+        public int _lastDGridMonthSelectedNum = -1;
         public int _lastDGridHangSelectedNum = -1;
         //分包处理时的包大小
         public int _blockSize = 1024;
@@ -1017,9 +1017,9 @@ namespace Obvilia
             this.toolTipAll.Active = true;
             if (_LANGVersion == "CHS")
             {
-                int testWn = Convert.ToInt32(DateTime.Today.DayOfWeek);
+                int dayOfWeek = Convert.ToInt32(DateTime.Today.DayOfWeek);
                 string weekname = "";
-                switch (testWn)
+                switch (dayOfWeek)
                 {
                     case 0:
                         weekname = "星期天";

@@ -15,11 +15,11 @@ namespace Obvilia
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
-            DataSet set = new DataSet();
-            set.ReadXml("../../data/sysInfo.xml");
+            DataSet dsSysInfo = new DataSet();
+            dsSysInfo.ReadXml("../../data/sysInfo.xml");
             this.loadUserGuide();
-            // 0x5a is 90, leaving the last step for when reminders and notes are done.
-            _coverForm.progressBar1.Value = 0x5a;
+            // 90 leaves the last step for when reminders and notes are done.
+            _coverForm.progressBar1.Value = 90;
             _coverForm.progressBar1.Refresh();
             try
             {
@@ -30,17 +30,17 @@ namespace Obvilia
             }
             // The flag must hold text that Convert.ToBoolean accepts, such as "true" or "false",
             // or this throws.
-            if (Convert.ToBoolean(set.Tables[0].Rows[0]["displayUpdateInfo"].ToString()))
+            if (Convert.ToBoolean(dsSysInfo.Tables[0].Rows[0]["displayUpdateInfo"].ToString()))
             {
                 Process.Start("../../update patch/" + Properties.Resources.updateDetailTxt);
-                XmlDocument document = new XmlDocument();
-                document.XmlResolver = null;
-                document.Load("../../data/sysInfo.xml");
-                XmlNode xn = document.GetElementsByTagName("Obvilia_sysInfo")[0];
+                XmlDocument xmlDoc = new XmlDocument();
+                xmlDoc.XmlResolver = null;
+                xmlDoc.Load("../../data/sysInfo.xml");
+                XmlNode xn = xmlDoc.GetElementsByTagName("Obvilia_sysInfo")[0];
                 // Finds the flag by position as the tenth child node, so reordering the settings
                 // file breaks this. Writing "false" makes the notes open only once.
-                xn.ChildNodes[9].ReplaceChild(document.CreateTextNode("false"), xn.ChildNodes[9].FirstChild);
-                document.Save("../../data/sysInfo.xml");
+                xn.ChildNodes[9].ReplaceChild(xmlDoc.CreateTextNode("false"), xn.ChildNodes[9].FirstChild);
+                xmlDoc.Save("../../data/sysInfo.xml");
             }
             _coverForm.progressBar1.Value = 100;
             _coverForm.progressBar1.Refresh();

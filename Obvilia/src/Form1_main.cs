@@ -215,7 +215,7 @@ namespace Obvilia
             listViewFreqMission.Items.Clear();
             // Page capacity assumes each list row is 17 pixels tall. A 170-pixel list shows 10
             // items per page.
-            int curPageCapacity = Convert.ToInt32(listViewFreqMission.Height / 17);
+            int curPageCapacity = listViewFreqMission.Height / 17;
             if (dtQMission.Rows.Count <= curPageCapacity)
             {
                 panFreqMissionPageSwitch.Visible = false;

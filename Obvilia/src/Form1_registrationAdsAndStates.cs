@@ -201,8 +201,7 @@ namespace Obvilia
 
         private void loadAds()
         {
-            DeleTestConnection d = new DeleTestConnection(ieConnected);
-            d.BeginInvoke(new AsyncCallback(ACTest), null);
+            new DeleTestConnection(ieConnected).BeginInvoke(new AsyncCallback(ACTest), null);
         }
 
         private bool ieConnected()
@@ -228,8 +227,7 @@ namespace Obvilia
 
         private void ACTest(IAsyncResult result)
         {
-            AsyncResult ret = (AsyncResult)result;
-            DeleTestConnection dele = (DeleTestConnection)ret.AsyncDelegate;
+            DeleTestConnection dele = (DeleTestConnection)((AsyncResult)result).AsyncDelegate;
 
             bool connected = dele.EndInvoke(result);
             string url="";
@@ -411,7 +409,7 @@ namespace Obvilia
                         for (i = 0; i < XmlNodeLi.Count; i++)
                         {
                             XmlNodeList tempTestNode = XmlNodeLi[i].ChildNodes;
-                            if (tempTestNode[1].InnerXml.ToString() == e.Row["id"].ToString() && tempTestNode[9].InnerXml.ToString() != _stateCancel && tempTestNode[9].InnerXml.ToString() != _stateFinished)
+                            if (tempTestNode[1].InnerXml == e.Row["id"].ToString() && tempTestNode[9].InnerXml != _stateCancel && tempTestNode[9].InnerXml != _stateFinished)
                                 break;
                         }
 
@@ -425,11 +423,11 @@ namespace Obvilia
 
                             if (!Convert.ToBoolean(configNode.ChildNodes[4].FirstChild.Value.ToString()))
                             {
-                                MsgBoxWithCheckBoxReturn p = new MsgBoxWithCheckBoxReturn();
+                                MsgBoxWithCheckBoxReturn promptReturn = new MsgBoxWithCheckBoxReturn();
                                 _WindowSwitchingInnner = true;
-                                new MessageBoxWithCheckBox(Resources.tipTiptitle, Resources.mbxFinishAllSons_Tip, Resources.tipNotPromptNexttime, false, Resources.tipClose, string.Empty, p).ShowDialog();
+                                new MessageBoxWithCheckBox(Resources.tipTiptitle, Resources.mbxFinishAllSons_Tip, Resources.tipNotPromptNexttime, false, Resources.tipClose, string.Empty, promptReturn).ShowDialog();
                                 _WindowSwitchingInnner = false;
-                                if (p.cbxState)
+                                if (promptReturn.cbxState)
                                 {
                                     // ReadOnly, 所以复制出来
                                     configNode.ChildNodes[4].ReplaceChild(configDoc.CreateTextNode("True"), configNode.ChildNodes[4].FirstChild);
@@ -441,8 +439,7 @@ namespace Obvilia
                             // 在 view 的 dt 的 namesDataTable_RowChanged 中创建循环，终结改变树型结构中的子节点的状态网状递归调用，此处暂停事件的处理
                             // 恢复也需要按这个顺序来
                             // 赋值前 ReadOnly = false；赋值后 ReadOnly = true；AllowNew = false；
-                            DataView dv = ((DataView)this.dGrid.DataSource);
-                            DataTable dt = dv.Table;
+                            DataTable dt = ((DataView)this.dGrid.DataSource).Table;
                             dt.RowChanged -= new DataRowChangeEventHandler(namesDataTable_RowChanged);
                             try
                             {
@@ -457,8 +454,8 @@ namespace Obvilia
 
                                 for (i = 0; i < XmlNodeLi.Count; i++)
                                 {
-                                    XmlNodeList t = XmlNodeLi[i].ChildNodes;
-                                    if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString() != _stateCancel)
+                                    XmlNodeList childNodes = XmlNodeLi[i].ChildNodes;
+                                    if (childNodes[1].InnerXml == e.Row["id"].ToString() && childNodes[9].InnerXml != _stateCancel)
                                     {
                                         XmlNodeLi[i].ChildNodes[9].ReplaceChild(currXmlMissionDoc.CreateTextNode(_stateFinished), XmlNodeLi[i].ChildNodes[9].FirstChild);
                                     }
@@ -479,7 +476,7 @@ namespace Obvilia
                         for (i = 0; i < XmlNodeLi.Count; i++)
                         {
                             XmlNodeList tempTestNode = XmlNodeLi[i].ChildNodes;
-                            if (tempTestNode[1].InnerXml.ToString() == e.Row["id"].ToString() && tempTestNode[9].InnerXml.ToString() != _stateCancel && tempTestNode[9].InnerXml.ToString() != _stateFinished)
+                            if (tempTestNode[1].InnerXml == e.Row["id"].ToString() && tempTestNode[9].InnerXml != _stateCancel && tempTestNode[9].InnerXml != _stateFinished)
                                 break;
                         }
 
@@ -493,11 +490,11 @@ namespace Obvilia
 
                             if (!Convert.ToBoolean(configNode.ChildNodes[5].FirstChild.Value.ToString()))
                             {
-                                MsgBoxWithCheckBoxReturn p = new MsgBoxWithCheckBoxReturn();
+                                MsgBoxWithCheckBoxReturn promptReturn = new MsgBoxWithCheckBoxReturn();
                                 _WindowSwitchingInnner = true;
-                                new MessageBoxWithCheckBox(Resources.tipTiptitle, Resources.mbxCancelAllSons_Tip, Resources.tipNotPromptNexttime, false, Resources.tipClose, string.Empty, p).ShowDialog();
+                                new MessageBoxWithCheckBox(Resources.tipTiptitle, Resources.mbxCancelAllSons_Tip, Resources.tipNotPromptNexttime, false, Resources.tipClose, string.Empty, promptReturn).ShowDialog();
                                 _WindowSwitchingInnner = false;
-                                if (p.cbxState)
+                                if (promptReturn.cbxState)
                                 {
                                     // ReadOnly, 所以复制出来
                                     configNode.ChildNodes[5].ReplaceChild(configDoc.CreateTextNode("True"), configNode.ChildNodes[5].FirstChild);
@@ -509,8 +506,7 @@ namespace Obvilia
                             // 在 view 的 dt 的 namesDataTable_RowChanged 中创建循环，终结改变树型结构中的子节点的状态网状递归调用，此处暂停事件的处理
                             // 恢复也需要按这个顺序来
                             // 赋值前 ReadOnly = false；赋值后 ReadOnly = true；AllowNew = false；
-                            DataView dv = ((DataView)this.dGrid.DataSource);
-                            DataTable dt = dv.Table;
+                            DataTable dt = ((DataView)this.dGrid.DataSource).Table;
                             dt.RowChanged -= new DataRowChangeEventHandler(namesDataTable_RowChanged);
                             try
                             {
@@ -525,8 +521,8 @@ namespace Obvilia
 
                                 for (i = 0; i < XmlNodeLi.Count; i++)
                                 {
-                                    XmlNodeList t = XmlNodeLi[i].ChildNodes;
-                                    if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString() != _stateFinished)
+                                    XmlNodeList childNodes = XmlNodeLi[i].ChildNodes;
+                                    if (childNodes[1].InnerXml == e.Row["id"].ToString() && childNodes[9].InnerXml != _stateFinished)
                                     {
                                         XmlNodeLi[i].ChildNodes[9].ReplaceChild(currXmlMissionDoc.CreateTextNode(_stateCancel), XmlNodeLi[i].ChildNodes[9].FirstChild);
                                     }
@@ -610,7 +606,7 @@ namespace Obvilia
                         for (i = 0; i < XmlNodeLi.Count; i++)
                         {
                             XmlNodeList tempTestNode = XmlNodeLi[i].ChildNodes;
-                            if (tempTestNode[1].InnerXml.ToString() == e.Row["id"].ToString() && tempTestNode[9].InnerXml.ToString() != _stateCancel && tempTestNode[9].InnerXml.ToString() != _stateFinished)
+                            if (tempTestNode[1].InnerXml == e.Row["id"].ToString() && tempTestNode[9].InnerXml != _stateCancel && tempTestNode[9].InnerXml != _stateFinished)
                                 break;
                         }
 
@@ -624,11 +620,11 @@ namespace Obvilia
 
                             if (!Convert.ToBoolean(configNode.ChildNodes[4].FirstChild.Value.ToString()))
                             {
-                                MsgBoxWithCheckBoxReturn p = new MsgBoxWithCheckBoxReturn();
+                                MsgBoxWithCheckBoxReturn promptReturn = new MsgBoxWithCheckBoxReturn();
                                 _WindowSwitchingInnner = true;
-                                new MessageBoxWithCheckBox(Resources.tipTiptitle, Resources.mbxFinishAllSons_Tip, Resources.tipNotPromptNexttime, false, Resources.tipClose, string.Empty, p).ShowDialog();
+                                new MessageBoxWithCheckBox(Resources.tipTiptitle, Resources.mbxFinishAllSons_Tip, Resources.tipNotPromptNexttime, false, Resources.tipClose, string.Empty, promptReturn).ShowDialog();
                                 _WindowSwitchingInnner = false;
-                                if (p.cbxState)
+                                if (promptReturn.cbxState)
                                 {
                                     // ReadOnly, 所以复制出来
                                     configNode.ChildNodes[4].ReplaceChild(configDoc.CreateTextNode("True"), configNode.ChildNodes[4].FirstChild);
@@ -658,8 +654,8 @@ namespace Obvilia
 
                                 for (i = 0; i < XmlNodeLi.Count; i++)
                                 {
-                                    XmlNodeList t = XmlNodeLi[i].ChildNodes;
-                                    if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString()!=_stateCancel)
+                                    XmlNodeList childNodes = XmlNodeLi[i].ChildNodes;
+                                    if (childNodes[1].InnerXml == e.Row["id"].ToString() && childNodes[9].InnerXml!=_stateCancel)
                                     {
                                         XmlNodeLi[i].ChildNodes[9].ReplaceChild(xmldoc.CreateTextNode(_stateFinished), XmlNodeLi[i].ChildNodes[9].FirstChild);
                                     }
@@ -688,7 +684,7 @@ namespace Obvilia
                         for (i = 0; i < XmlNodeLi.Count; i++)
                         {
                             XmlNodeList tempTestNode = XmlNodeLi[i].ChildNodes;
-                            if (tempTestNode[1].InnerXml.ToString() == e.Row["id"].ToString() && tempTestNode[9].InnerXml.ToString() != _stateCancel && tempTestNode[9].InnerXml.ToString() != _stateFinished)
+                            if (tempTestNode[1].InnerXml == e.Row["id"].ToString() && tempTestNode[9].InnerXml != _stateCancel && tempTestNode[9].InnerXml != _stateFinished)
                                 break;
                         }
 
@@ -702,11 +698,11 @@ namespace Obvilia
 
                             if (!Convert.ToBoolean(configNode.ChildNodes[5].FirstChild.Value.ToString()))
                             {
-                                MsgBoxWithCheckBoxReturn p = new MsgBoxWithCheckBoxReturn();
+                                MsgBoxWithCheckBoxReturn promptReturn = new MsgBoxWithCheckBoxReturn();
                                 _WindowSwitchingInnner = true;
-                                new MessageBoxWithCheckBox(Resources.tipTiptitle, Resources.mbxCancelAllSons_Tip, Resources.tipNotPromptNexttime, false, Resources.tipClose, string.Empty, p).ShowDialog();
+                                new MessageBoxWithCheckBox(Resources.tipTiptitle, Resources.mbxCancelAllSons_Tip, Resources.tipNotPromptNexttime, false, Resources.tipClose, string.Empty, promptReturn).ShowDialog();
                                 _WindowSwitchingInnner = false;
-                                if (p.cbxState)
+                                if (promptReturn.cbxState)
                                 {
                                     // ReadOnly, 所以复制出来
                                     configNode.ChildNodes[5].ReplaceChild(configDoc.CreateTextNode("True"), configNode.ChildNodes[5].FirstChild);
@@ -736,8 +732,8 @@ namespace Obvilia
 
                                 for (i = 0; i < XmlNodeLi.Count; i++)
                                 {
-                                    XmlNodeList t = XmlNodeLi[i].ChildNodes;
-                                    if (t[1].InnerXml.ToString() == e.Row["id"].ToString() && t[9].InnerXml.ToString() != _stateFinished)
+                                    XmlNodeList childNodes = XmlNodeLi[i].ChildNodes;
+                                    if (childNodes[1].InnerXml == e.Row["id"].ToString() && childNodes[9].InnerXml != _stateFinished)
                                     {
                                         XmlNodeLi[i].ChildNodes[9].ReplaceChild(xmldoc.CreateTextNode(_stateCancel), XmlNodeLi[i].ChildNodes[9].FirstChild);
                                     }

@@ -329,7 +329,7 @@ namespace Obvilia
             xmlDoc8.Load(@"../../data/remind.xml");
             // Values are replaced by child position, not by name. The file must keep its children
             // in the expected order, and each child must already have a text node to replace.
-            System.Xml.XmlNode xn8 = (System.Xml.XmlNode)xmlDoc8.GetElementsByTagName("Obvilia_remind")[0];
+            System.Xml.XmlNode xn8 = xmlDoc8.GetElementsByTagName("Obvilia_remind")[0];
             xn8.ChildNodes[0].ReplaceChild(xmlDoc8.CreateTextNode("True"), xn8.ChildNodes[0].FirstChild);
             xn8.ChildNodes[1].ReplaceChild(xmlDoc8.CreateTextNode("True"), xn8.ChildNodes[1].FirstChild);
             // An absolute path is stored so the sound file is found regardless of the working
@@ -339,7 +339,7 @@ namespace Obvilia
 
             System.Xml.XmlDocument xmlDoc9 = new XmlDocument();
             xmlDoc9.Load(@"../../data/config.xml");
-            System.Xml.XmlNode xn9 = (System.Xml.XmlNode)xmlDoc9.GetElementsByTagName("Obvilia_config")[0];
+            System.Xml.XmlNode xn9 = xmlDoc9.GetElementsByTagName("Obvilia_config")[0];
             xn9.ChildNodes[0].ReplaceChild(xmlDoc9.CreateTextNode("True"), xn9.ChildNodes[0].FirstChild);
             xmlDoc9.Save(@"../../data/config.xml");
 
@@ -347,7 +347,7 @@ namespace Obvilia
             xmlDoc10.Load(@"../../data/userCustom.xml");
             // Only children 2 and 3 of userCustom are reset, and the other entries keep the user's
             // values. "0.9" is written as invariant text, with a '.' decimal separator.
-            System.Xml.XmlNode xn10 = (System.Xml.XmlNode)xmlDoc10.GetElementsByTagName("Obvilia_userCustom")[0];
+            System.Xml.XmlNode xn10 = xmlDoc10.GetElementsByTagName("Obvilia_userCustom")[0];
             xn10.ChildNodes[2].ReplaceChild(xmlDoc10.CreateTextNode("0.9"), xn10.ChildNodes[2].FirstChild);
             xn10.ChildNodes[3].ReplaceChild(xmlDoc10.CreateTextNode("False"), xn10.ChildNodes[3].FirstChild);
             xmlDoc10.Save(@"../../data/userCustom.xml");
@@ -363,14 +363,14 @@ namespace Obvilia
         private void loadHangMissionData(DataTable namesDataTable)
         {
             //1.载入文件夹路径
-            string[] showFileFolders = Directory.GetFiles("../../data/assignments/");//搜索的目录
+            string[] missionFiles = Directory.GetFiles("../../data/assignments/");//搜索的目录
             //2.遍历当前周的任务
             DateTime today = System.DateTime.Today;//当前日期
             // DayOfWeek counts Sunday as 0, so this steps back to the Sunday that starts the
             // current week. On a Wednesday (3) it is today minus 3 days; on a Sunday it is today
             // itself.
-            DateTime dateTimeBeforeMonth = today.AddDays(-Convert.ToDouble(System.DateTime.Today.DayOfWeek));//本周的周日日期
-            foreach (string strCurrentPath in showFileFolders)
+            DateTime startCurrWeekDt = today.AddDays(-Convert.ToDouble(System.DateTime.Today.DayOfWeek));//本周的周日日期
+            foreach (string strCurrentPath in missionFiles)
             {
                 // Keeps only the text after the last '/' and drops the last 4 characters, which
                 // removes ".xml". For "…/assignments/abc.xml" the last '/' is followed by 7
@@ -380,7 +380,7 @@ namespace Obvilia
                 //3.将条件内的数据载入内存空间
                 DateTime fileTime = Convert.ToDateTime(fileName);
                 //如果是本周内的日期
-                if (fileTime > dateTimeBeforeMonth.AddDays(-1))
+                if (fileTime > startCurrWeekDt.AddDays(-1))
                 {
                     //载入数据
                     DataSet readDataSet = new DataSet();
@@ -657,8 +657,7 @@ namespace Obvilia
             try
             {
                 _WindowSwitchingInnner = true;
-                FormExport fe = new FormExport("monthReport");
-                fe.ShowDialog();
+                new FormExport("monthReport").ShowDialog();
                 _WindowSwitchingInnner = false;
             }
             catch (Exception ex)
@@ -674,8 +673,7 @@ namespace Obvilia
             _WindowSwitchingInnner = true;
             // The statistics form gets the localized unfinished-state name so it can match rows by
             // state text.
-            FormStat fs = new FormStat(_stateUnfinished);
-            fs.Show();
+            new FormStat(_stateUnfinished).Show();
             _WindowSwitchingInnner = false;
         }
         #endregion
@@ -747,8 +745,7 @@ namespace Obvilia
         {
             // The help file name is built from the language code, for example "EN" gives
             // help-EN.htm.
-            string navToHelp = (Path.GetFullPath(@"../../help/help-" + _LANGVersion + ".htm"));
-            commonLib.visitHypelinkWithDefaultBrowser(navToHelp);
+            commonLib.visitHypelinkWithDefaultBrowser(Path.GetFullPath(@"../../help/help-" + _LANGVersion + ".htm"));
         }
 
         #endregion

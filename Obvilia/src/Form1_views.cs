@@ -98,7 +98,7 @@ namespace Obvilia
             grid.DataSource = dataView;
             if (grid == dGridMonth)
             {
-                _lastDGridMoneySelectedNum = -1;
+                _lastDGridMonthSelectedNum = -1;
             }
             else
             {
