@@ -246,8 +246,7 @@ namespace Obvilia
                 format.Alignment = StringAlignment.Far;
             }
 
-            Font font = this.DataGridTableStyle.DataGrid.Font;
-            g.DrawString(this.displayText(this.GetColumnValueAtRow(source, rowNum)), font, foreBrush, bounds, format);
+            g.DrawString(this.displayText(this.GetColumnValueAtRow(source, rowNum)), this.DataGridTableStyle.DataGrid.Font, foreBrush, bounds, format);
         }
 
         protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, bool alignToRight)

@@ -66,18 +66,16 @@ namespace Obvilia
             // The ../../ paths, like all the others in this form, resolve from the working
             // directory, not from the executable's folder.
             xmlDataSet.ReadXml(@"../../data/sysInfo.xml");
-                bool bChecked = Convert.ToBoolean(xmlDataSet.Tables[0].Rows[0]["autoLaunchHelp"].ToString());
                 // Checked starts false, so a true value raises CheckedChanged here, and the
                 // handler writes the same value back to sysInfo.xml.
-                this.cbxAutoLaunch.Checked = bChecked;
+                this.cbxAutoLaunch.Checked = Convert.ToBoolean(xmlDataSet.Tables[0].Rows[0]["autoLaunchHelp"].ToString());
                 
                xmlDataSet.Clear();
 
                 xmlDataSet = new DataSet();
                 xmlDataSet.ReadXml(@"../../data/userCustom.xml");
-                string opacity = xmlDataSet.Tables[0].Rows[0]["helpAssistantOpacity"].ToString();
                 // This replaces the 0.9 set by the designer with the saved opacity.
-                this.Opacity = Convert.ToDouble(opacity);
+                this.Opacity = Convert.ToDouble(xmlDataSet.Tables[0].Rows[0]["helpAssistantOpacity"].ToString());
                 xmlDataSet.Dispose();
 
             
@@ -408,12 +406,12 @@ namespace Obvilia
             // of the search text, so other uppercase letters in a question never match. The query
             // is rebuilt from whatever the search box holds now, so the page offset applies to the
             // current text, not to the search that set it.
-            XmlNodeList itemNodes = helpXmlDoc.SelectNodes("//help/question[contains(translate(.,'ABCDEFGHIJKLMNOPQRSTUVWXYZ','abcdefghijklmnopqrstuvwxyz')," + toXPathLiteral(txtSearch.Text.ToString().ToLowerInvariant()) + ")]");
+            XmlNodeList itemNodes = helpXmlDoc.SelectNodes("//help/question[contains(translate(.,'ABCDEFGHIJKLMNOPQRSTUVWXYZ','abcdefghijklmnopqrstuvwxyz')," + toXPathLiteral(txtSearch.Text.ToLowerInvariant()) + ")]");
             int itemIndex = 0;
             string helpID = "";
             // GetFullPath resolves against the current working directory, so each link carries an
             // absolute file path plus an anchor.
-            string relativePath = System.IO.Path.GetFullPath("../../help/");
+            string helpFolderPath = System.IO.Path.GetFullPath("../../help/");
             // This must only run when _firstPage is at least 4. The link that calls it is hidden
             // on the first page, so it never drops below 0.
             _firstPage = _firstPage - 4;
@@ -441,22 +439,22 @@ namespace Obvilia
                 {
                     case 0:
                         this.linkLblContent1.Text = linkLblText;
-                        this.linkLblContent1.Links.Add(0, linkLblText.Length, relativePath + Properties.Resources.helpHTM+ "#_Toc" + helpID);
+                        this.linkLblContent1.Links.Add(0, linkLblText.Length, helpFolderPath + Properties.Resources.helpHTM+ "#_Toc" + helpID);
                         this.toolTip1.SetToolTip(this.linkLblContent1, linkLblText);
                         break;
                     case 1:
                         this.linkLblContent2.Text = linkLblText;
-                        this.linkLblContent2.Links.Add(0, linkLblText.Length, relativePath + Properties.Resources.helpHTM + "#_Toc" + helpID);
+                        this.linkLblContent2.Links.Add(0, linkLblText.Length, helpFolderPath + Properties.Resources.helpHTM + "#_Toc" + helpID);
                         this.toolTip1.SetToolTip(this.linkLblContent2, linkLblText);
                         break;
                     case 2:
                         this.linkLblContent3.Text = linkLblText;
-                        this.linkLblContent3.Links.Add(0, linkLblText.Length, relativePath + Properties.Resources.helpHTM + "#_Toc" + helpID);
+                        this.linkLblContent3.Links.Add(0, linkLblText.Length, helpFolderPath + Properties.Resources.helpHTM + "#_Toc" + helpID);
                         this.toolTip1.SetToolTip(this.linkLblContent3, linkLblText);
                         break;
                     case 3:
                         this.linkLblContent4.Text = linkLblText;
-                        this.linkLblContent4.Links.Add(0, linkLblText.Length, relativePath + Properties.Resources.helpHTM + "#_Toc" + helpID);
+                        this.linkLblContent4.Links.Add(0, linkLblText.Length, helpFolderPath + Properties.Resources.helpHTM + "#_Toc" + helpID);
                         this.toolTip1.SetToolTip(this.linkLblContent4, linkLblText);
                         break;
                     default: break;
@@ -477,11 +475,11 @@ namespace Obvilia
             string helpFile = "../../help/" + Properties.Resources.helpFile;
             XmlDocument helpXmlDoc = new XmlDocument();
             helpXmlDoc.Load(helpFile);
-            XmlNodeList itemNodes = helpXmlDoc.SelectNodes("//help/question[contains(translate(.,'ABCDEFGHIJKLMNOPQRSTUVWXYZ','abcdefghijklmnopqrstuvwxyz')," + toXPathLiteral(txtSearch.Text.ToString().ToLowerInvariant()) + ")]");
+            XmlNodeList itemNodes = helpXmlDoc.SelectNodes("//help/question[contains(translate(.,'ABCDEFGHIJKLMNOPQRSTUVWXYZ','abcdefghijklmnopqrstuvwxyz')," + toXPathLiteral(txtSearch.Text.ToLowerInvariant()) + ")]");
             int itemIndex = 0;
             string helpID = "";
  
-            string relativePath = System.IO.Path.GetFullPath("../../help/");
+            string helpFolderPath = System.IO.Path.GetFullPath("../../help/");
             _firstPage = _firstPage + 4;
             this.linkLblContent1.Links.Clear();
             this.linkLblContent2.Links.Clear();
@@ -504,22 +502,22 @@ namespace Obvilia
                 {
                     case 0:
                         this.linkLblContent1.Text = linkLblText;
-                        this.linkLblContent1.Links.Add(0, linkLblText.Length,  relativePath + Properties.Resources.helpHTM+ "#_Toc" + helpID);
+                        this.linkLblContent1.Links.Add(0, linkLblText.Length,  helpFolderPath + Properties.Resources.helpHTM+ "#_Toc" + helpID);
                         this.toolTip1.SetToolTip(this.linkLblContent1, linkLblText);
                         break;
                     case 1:
                         this.linkLblContent2.Text = linkLblText;
-                        this.linkLblContent2.Links.Add(0, linkLblText.Length, relativePath + Properties.Resources.helpHTM + "#_Toc" + helpID);
+                        this.linkLblContent2.Links.Add(0, linkLblText.Length, helpFolderPath + Properties.Resources.helpHTM + "#_Toc" + helpID);
                         this.toolTip1.SetToolTip(this.linkLblContent2, linkLblText);
                         break;
                     case 2:
                         this.linkLblContent3.Text = linkLblText;
-                        this.linkLblContent3.Links.Add(0, linkLblText.Length, relativePath + Properties.Resources.helpHTM + "#_Toc" + helpID);
+                        this.linkLblContent3.Links.Add(0, linkLblText.Length, helpFolderPath + Properties.Resources.helpHTM + "#_Toc" + helpID);
                         this.toolTip1.SetToolTip(this.linkLblContent3, linkLblText);
                         break;
                     case 3:
                         this.linkLblContent4.Text = linkLblText;
-                        this.linkLblContent4.Links.Add(0, linkLblText.Length, relativePath + Properties.Resources.helpHTM + "#_Toc" + helpID);
+                        this.linkLblContent4.Links.Add(0, linkLblText.Length, helpFolderPath + Properties.Resources.helpHTM + "#_Toc" + helpID);
                         this.toolTip1.SetToolTip(this.linkLblContent4, linkLblText);
                         break;
                     default: break;
@@ -593,10 +591,10 @@ namespace Obvilia
             string helpFile = "../../help/" + Properties.Resources.helpFile;
             XmlDocument helpXmlDoc = new XmlDocument();
             helpXmlDoc.Load(helpFile);
-            XmlNodeList itemNodes = helpXmlDoc.SelectNodes("//help/question[contains(translate(.,'ABCDEFGHIJKLMNOPQRSTUVWXYZ','abcdefghijklmnopqrstuvwxyz')," + toXPathLiteral(txtSearch.Text.ToString().ToLowerInvariant()) + ")]");
+            XmlNodeList itemNodes = helpXmlDoc.SelectNodes("//help/question[contains(translate(.,'ABCDEFGHIJKLMNOPQRSTUVWXYZ','abcdefghijklmnopqrstuvwxyz')," + toXPathLiteral(txtSearch.Text.ToLowerInvariant()) + ")]");
             int itemIndex = 0;
             string helpID = "";
-            string relativePath = System.IO.Path.GetFullPath("../../help/");
+            string helpFolderPath = System.IO.Path.GetFullPath("../../help/");
             // Fewer than 4 matches fit on one page, so neither page link applies.
             if (itemNodes.Count < 4)
             {
@@ -634,22 +632,22 @@ namespace Obvilia
                 {
                     case 0:
                         this.linkLblContent1.Text = linkLblText;
-                            this.linkLblContent1.Links.Add(0, linkLblText.Length,  relativePath + Properties.Resources.helpHTM + "#_Toc" + helpID);
+                            this.linkLblContent1.Links.Add(0, linkLblText.Length,  helpFolderPath + Properties.Resources.helpHTM + "#_Toc" + helpID);
                                 this.toolTip1.SetToolTip(this.linkLblContent1, linkLblText);
                                 break;
                                 case 1:
                                 this.linkLblContent2.Text = linkLblText;
-                                    this.linkLblContent2.Links.Add(0, linkLblText.Length, relativePath + Properties.Resources.helpHTM+ "#_Toc" + helpID);
+                                    this.linkLblContent2.Links.Add(0, linkLblText.Length, helpFolderPath + Properties.Resources.helpHTM+ "#_Toc" + helpID);
                                     this.toolTip1.SetToolTip(this.linkLblContent2, linkLblText);
                                     break;
                                     case 2:
                                     this.linkLblContent3.Text = linkLblText;
-                                        this.linkLblContent3.Links.Add(0, linkLblText.Length,  relativePath + Properties.Resources.helpHTM+ "#_Toc" + helpID);
+                                        this.linkLblContent3.Links.Add(0, linkLblText.Length,  helpFolderPath + Properties.Resources.helpHTM+ "#_Toc" + helpID);
                                         this.toolTip1.SetToolTip(this.linkLblContent3, linkLblText);
                                         break;
                                         case 3:
                                         this.linkLblContent4.Text = linkLblText;
-                                            this.linkLblContent4.Links.Add(0, linkLblText.Length,  relativePath + Properties.Resources.helpHTM+ "#_Toc" + helpID);
+                                            this.linkLblContent4.Links.Add(0, linkLblText.Length,  helpFolderPath + Properties.Resources.helpHTM+ "#_Toc" + helpID);
                                             this.toolTip1.SetToolTip(this.linkLblContent4, linkLblText);
 
                         break;
@@ -671,14 +669,14 @@ namespace Obvilia
 
         private void cbxAutoLaunch_CheckedChanged(object sender, EventArgs e)
         {
-            XmlDocument xmldoc2 = new XmlDocument();
-            xmldoc2.Load(@"../../data/sysInfo.xml");
-            XmlNode root = xmldoc2.GetElementsByTagName("Obvilia_sysInfo")[0];
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(@"../../data/sysInfo.xml");
+            XmlNode root = xmlDoc.GetElementsByTagName("Obvilia_sysInfo")[0];
             // The setting is written by position, so the ninth child of the root must be the
             // autoLaunchHelp element that the constructor and the popup read by name.
             // bool.ToString writes "True" or "False", which Convert.ToBoolean parses back.
-            root.ChildNodes[8].ReplaceChild(xmldoc2.CreateTextNode(this.cbxAutoLaunch.Checked.ToString()), root.ChildNodes[8].FirstChild);
-            xmldoc2.Save(@"../../data/sysInfo.xml");
+            root.ChildNodes[8].ReplaceChild(xmlDoc.CreateTextNode(this.cbxAutoLaunch.Checked.ToString()), root.ChildNodes[8].FirstChild);
+            xmlDoc.Save(@"../../data/sysInfo.xml");
         }
 
         private void contextMenu1_Popup(object sender, EventArgs e)
@@ -686,10 +684,9 @@ namespace Obvilia
 
             DataSet xmlDataSet = new DataSet();
             xmlDataSet.ReadXml(@"../../data/sysInfo.xml");
-                 bool bChecked = Convert.ToBoolean(xmlDataSet.Tables[0].Rows[0]["autoLaunchHelp"].ToString());
                  // The tick comes from the file rather than the checkbox, so it shows the last
                  // saved value.
-                 this.menuItem3.Checked = bChecked;
+                 this.menuItem3.Checked = Convert.ToBoolean(xmlDataSet.Tables[0].Rows[0]["autoLaunchHelp"].ToString());
                 xmlDataSet.Dispose();
             this.menuItem6.Checked = false;
             this.menuItem7.Checked = false;
@@ -751,8 +748,7 @@ namespace Obvilia
             xmlDataSet.ReadXml(@"../../data/sysInfo.xml");
 
                 // The help page name depends on the lang value in sysInfo.xml.
-                string relativePath = System.IO.Path.GetFullPath("../../help/help-" + xmlDataSet.Tables[0].Rows[0]["lang"].ToString() + ".htm");
-                commonLib.visitHypelinkWithDefaultBrowser(relativePath);
+                commonLib.visitHypelinkWithDefaultBrowser(System.IO.Path.GetFullPath("../../help/help-" + xmlDataSet.Tables[0].Rows[0]["lang"].ToString() + ".htm"));
                
                xmlDataSet.Dispose();
 

@@ -59,8 +59,7 @@ namespace Obvilia
             // 20 - 200 = 1700.
             if (location.X + Width > Screen.PrimaryScreen.WorkingArea.Width || location.X < 0)
             {
-                Rectangle rec = Screen.PrimaryScreen.WorkingArea;
-                location = new Point((rec.Width - 20) - this.Width, location.Y);
+                location = new Point((Screen.PrimaryScreen.WorkingArea.Width - 20) - this.Width, location.Y);
                 needSave = true;
             }
             if (location.Y + Height > Screen.PrimaryScreen.WorkingArea.Height || location.Y < 0)
@@ -204,15 +203,13 @@ namespace Obvilia
                 Graphics g=this.CreateGraphics();
                 if (_todayMissions.Length > 0)
                 {
-                    SizeF _size = g.MeasureString("...", lblMission1.Font);
-                    int _width = Convert.ToInt32(_size.Width);
-                    SizeF _size1 = g.MeasureString(_todayMissions[0], lblMission1.Font);
+                    int _width = Convert.ToInt32(g.MeasureString("...", lblMission1.Font).Width);
                     // A title is cut to fit about two lines of 85% of the panel width, with room
                     // left for the "...". Example: style 3 sets the width to 180, which gives 180
                     // * 0.85 * 2 = 306. If "..." measures 15 px, characters are dropped until the
                     // text is at most 291 px wide. The full text then goes into the tooltip. Text
                     // that fits gets no tooltip.
-                    if (_size1.Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
+                    if (g.MeasureString(_todayMissions[0], lblMission1.Font).Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
                     {
                         string _str = _todayMissions[0];
                         while (g.MeasureString(_str, lblMission1.Font).Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
@@ -239,10 +236,8 @@ namespace Obvilia
                 }
                 if (_todayMissions.Length > 1)
                 {
-                    SizeF _size = g.MeasureString("...", lblMission2.Font);
-                    int _width = Convert.ToInt32(_size.Width);
-                    SizeF _size1 = g.MeasureString(_todayMissions[1], lblMission2.Font);
-                    if (_size1.Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
+                    int _width = Convert.ToInt32(g.MeasureString("...", lblMission2.Font).Width);
+                    if (g.MeasureString(_todayMissions[1], lblMission2.Font).Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
                     {
                         string _str = _todayMissions[1];
                         while (g.MeasureString(_str, lblMission2.Font).Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
@@ -267,10 +262,8 @@ namespace Obvilia
                 }
                 if (_todayMissions.Length > 2)
                 {
-                    SizeF _size = g.MeasureString("...", lblMission3.Font);
-                    int _width = Convert.ToInt32(_size.Width);
-                    SizeF _size1 = g.MeasureString(_todayMissions[2], lblMission3.Font);
-                    if (_size1.Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
+                    int _width = Convert.ToInt32(g.MeasureString("...", lblMission3.Font).Width);
+                    if (g.MeasureString(_todayMissions[2], lblMission3.Font).Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
                     {
                         string _str = _todayMissions[2];
                         while (g.MeasureString(_str, lblMission3.Font).Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
@@ -296,10 +289,8 @@ namespace Obvilia
                 }
                 if (_todayMissions.Length > 3)
                 {
-                    SizeF _size = g.MeasureString("...", lblMission4.Font);
-                    int _width = Convert.ToInt32(_size.Width);
-                    SizeF _size1 = g.MeasureString(_todayMissions[3], lblMission4.Font);
-                    if (_size1.Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
+                    int _width = Convert.ToInt32(g.MeasureString("...", lblMission4.Font).Width);
+                    if (g.MeasureString(_todayMissions[3], lblMission4.Font).Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
                     {
                         string _str = _todayMissions[3];
 
@@ -326,10 +317,8 @@ namespace Obvilia
                 }
                 if (_todayMissions.Length > 4)
                 {
-                    SizeF _size = g.MeasureString("...", lblMission5.Font);
-                    int _width = Convert.ToInt32(_size.Width);
-                    SizeF _size1 = g.MeasureString(_todayMissions[4], lblMission5.Font);
-                    if (_size1.Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
+                    int _width = Convert.ToInt32(g.MeasureString("...", lblMission5.Font).Width);
+                    if (g.MeasureString(_todayMissions[4], lblMission5.Font).Width > Convert.ToInt32(tabPanelMissions.Width * 0.85 * 2 - _width))
                     {
                         string _str = _todayMissions[4];
 
@@ -474,11 +463,10 @@ namespace Obvilia
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            Rectangle rec = Bounds;
             // The cursor is over the window, so pull it fully back onto the screen at its docked
             // edge. Both branches use the primary screen's full Bounds, not WorkingArea, so the
             // bottom and right positions ignore the taskbar.
-            if (rec.Contains(Cursor.Position))
+            if (Bounds.Contains(Cursor.Position))
             {
                 switch (_stopDock)
                 {

@@ -51,8 +51,7 @@ namespace Obvilia{
         /// </summary>
         public Resolution(){
             int width, height;
-            System.Drawing.Size size = SystemInformation.PrimaryMonitorSize;
-            width = size.Width;
+            width = SystemInformation.PrimaryMonitorSize.Width;
             // Reads PrimaryMonitorSize a second time; both reads give the same monitor, so width
             // and height come from the primary screen only.
             height = SystemInformation.PrimaryMonitorSize.Height;
